@@ -1,0 +1,269 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using System.Windows.Forms;
+
+namespace Expression
+{
+    public class Parm : Comm
+    {
+        DataLib.DB Data = new DataLib.DB();
+        public Parm(DataLib.DB data)
+        {
+            Data = data;
+        }
+
+        public int this[string s]
+        {
+            get
+            {
+                int r = 0;
+                Dictionary<int, string> p = parm(s);
+                // Arguments are bound in order to "_parm0", "_parm1", ...; on success r equals the
+                // argument count, so three arguments return 3.
+                for (r = 0; r < p.Count; r++)
+                    if (getparmvalue(p[r], "_parm" + r) < 0)
+                    {
+                        return -1;
+                    }
+                return r;
+            }
+        }
+
+        public int this[string s, string[] parms]
+        {
+            get
+            {
+                int r = 0;
+                Dictionary<int, string> p = parm(s);
+                // The supplied names must match the parsed arguments one to one, otherwise nothing
+                // is bound.
+                if (parms.Length != p.Count) return -1;
+                for (r = 0; r < p.Count; r++)
+                    if (getparmvalue(p[r], parms[r]) < 0)
+                    {
+                        return -1;
+                    }
+                return r;
+            }
+        }
+
+        int getparmvalue(string s, string var)
+        {
+            int r = -1;
+            double v;
+            double[] vs;
+            double[,] vss;
+            // An argument containing any operator, separator or bracket is treated as a nested
+            // expression and evaluated with a fresh Operation that shares this Data, so its result
+            // lands in the same variable store.
+            if (s.IndexOfAny("+-*/\\^~|%:#$!=&@,;`()<>".ToCharArray()) >= 0)
+            {
+                Operation Op = new Operation();
+                Op.DataTmp = Data;
+                r = Op.Calculation(ref s);
+                if (r >= 0)
+                {
+                    // The kind code returned by Value selects the slot that holds the result: 0
+                    // scalar, 1 vector, 2 matrix; any other code leaves the variable unbound.
+                    r = Op.Exp.Data.Value(Op.Exp.Data.Index, out v, out vs, out vss);
+                    switch (r)
+                    {
+                        case 0: Data.Var.Value(var, v); break;
+                        case 1: Data.Var.Value(var, vs); break;
+                        case 2: Data.Var.Value(var, vss); break;
+                    }
+                }
+            }
+            else if (char.IsNumber(s, 0))
+            {
+                r = 0;
+                Data.Var.Value(var, Convert.ToDouble(s));
+            }
+            else
+            {
+                // A plain name is copied from an existing variable; a negative code from the
+                // lookup is passed back to the caller as failure.
+                r = Data.Var.Value(s, out v, out vs, out vss);
+                switch (r)
+                {
+                    case 0: Data.Var.Value(var, v); break;
+                    case 1: Data.Var.Value(var, vs); break;
+                    case 2: Data.Var.Value(var, vss); break;
+                }
+            }
+            return r;
+        }
+    }
+    public class CheckVar : Comm
+    {
+        Dictionary<string, int> Tvar = new Dictionary<string, int>();
+        Dictionary<string, int> var = new Dictionary<string, int>();
+        Dictionary<string, int> con = new Dictionary<string, int>();
+        Calc Calc = new Calc();
+        DataLib.DB Data = new DataLib.DB();
+        public CheckVar(DataLib.DB db, string s) { Data = db;Execute(s); }
+
+        public void Execute(string s)
+        {
+            Tvar.Clear();
+            var.Clear();
+            con.Clear();
+            Solve(ref s, new check(checkvar));
+        }
+
+        public int Count { get { return Tvar.Count; } }
+        public int CountVar { get { return var.Count; } }
+        public int CountCon { get { return con.Count; } }
+        public IEnumerable<string> TVars
+        {
+            get
+            {
+                foreach (string v in Tvar.Keys)
+                    yield return v;
+            }
+        }
+        public IEnumerable<string> Vars
+        {
+            get
+            {
+                foreach (string v in var.Keys) yield return v;
+            }
+        }
+        public IEnumerable<string> Cons
+        {
+            get
+            {
+                foreach (string v in con.Keys) yield return v;
+            }
+        }
+
+        /// <summary>
+        /// Returns how many names were split around brackets, or -1 when splitting could not reduce
+        /// the name count to max or below.
+        /// </summary>
+        public int Replace(ref string s, int max)
+        {
+            int varn = CountVar;
+            int conn = CountCon;
+            string vs;
+            int im;
+            if (varn > 0 && varn <= max)
+            {
+                foreach (string v in var.Keys)
+                {
+                    vs = v;
+                    s = replace(s, vs);
+                    if (!Tvar.ContainsKey(vs)) Tvar.Add(vs, 0);
+                }
+                return varn;
+            }
+            else if (varn == 0 && conn == 1 && conn <= max)
+            {
+                foreach (string v in con.Keys)
+                {
+                    vs = v;
+                    s = replace(s, vs);
+                    if (!Tvar.ContainsKey(vs)) Tvar.Add(vs, 0);
+                }
+                return conn;
+            }
+            else if (varn > max)
+            {
+                // Too many unknowns: each multi-letter name is broken into single-letter products,
+                // e.g. "ab" becomes "a*b", then the expression is rescanned and the check
+                // repeated. The recursion stops because a rescan either lowers the count or yields
+                // im of 0.
+                im = 0;
+                foreach (string v in var.Keys)
+                {
+                    vs = v;
+                    im += Replace(ref s, vs);
+                }
+                if (im > 0)
+                {
+                    Execute(s);
+                    return Replace(ref s, max);
+                }
+                else
+                {
+                    return -1;
+                }
+            }
+            else if (conn > max)
+            {
+                im = 0;
+                foreach (string v in con.Keys)
+                {
+                    vs = v;
+                    im += Replace(ref s, vs);
+                }
+                if (im > 0)
+                {
+                    Execute(s);
+                    return Replace(ref s, max);
+                }
+                else
+                {
+                    return -1;
+                }
+            }
+            else
+            {
+                return 0;
+            }
+        }
+        /// <summary>
+        /// Numbers and names starting with '_' (temporaries such as "_parm0") are ignored; other
+        /// names go to con when Data knows them, else to var. Returning true keeps the scan going.
+        /// </summary>
+        bool checkvar(string s, ref string vs, ref int i)
+        {
+            if (char.IsNumber(vs, 0))
+            {
+
+            }
+            else if (vs[0] == '_')
+            {
+
+            }
+            else
+            {
+                if (Data.Check(vs) >= 0)
+                {
+                    if (!con.ContainsKey(vs)) con.Add(vs, 0);
+                }
+                else
+                {
+                    if (!var.ContainsKey(vs)) var.Add(vs, 0);
+                }
+            }
+            return true;
+        }
+        int Replace(ref string s, string vs)
+        {
+            int r = 0;
+            int l = vs.Length;
+            if (l > 1)
+            {
+                char[] c = vs.ToCharArray();
+                string v = c[0].ToString();
+                for (int i = 1; i < l; i++)
+                {
+                    v += "*" + c[i].ToString();
+                }
+                // Replaces every occurrence, including ones inside longer names.
+                s = s.Replace(vs, v);
+                r++;
+            }
+            return r;
+        }
+        string replace(string s, string vs)
+        {
+            // Makes products next to brackets explicit: "]x" becomes "]*x" and "x[" becomes "x*[".
+            s = s.Replace("]" + vs, "]*" + vs);
+            s = s.Replace(vs + "[", vs + "*[");
+            return s;
+        }
+    }
+}

@@ -1,0 +1,19 @@
+namespace MathTool
+{
+	using System.Collections.Generic;
+	
+	class CommData_2
+	{
+		/// <summary>
+		/// Y has the same value-to-count shape that Comm.Value_2 returns.
+		/// </summary>
+		public Dictionary<double, int> Y = new Dictionary<double, int>();
+		public bool Show=true;
+		public double MaxY;
+		public double MinY;
+		public int MaxI;
+		public int MinI;
+		public System.Drawing.Color color=System.Drawing.Color.Black;
+		public int index=0;
+	}
+}

@@ -1,0 +1,28 @@
+using System.Collections.Generic;
+using System.Drawing;
+using System.Windows.Forms;
+
+namespace MathTool
+{
+    public class DataImg
+    {
+
+        private Dictionary<int, double> value = new Dictionary<int, double>();
+        public Dictionary<int, double> Value
+        {
+            get { return value; }
+            set { this.value = value; }
+        }
+
+        public string Title="";
+        public string Info="";
+        /// <summary>
+        /// Max and Min are set by DrawImg.Data from the points in the current range.
+        /// </summary>
+        public Color color = Color.Red;
+        public int GridText = 1;
+        public bool Show = true;
+        public double Max = 0;
+        public double Min = 0;
+    }
+}
