@@ -969,14 +969,14 @@ namespace Expression
                         #region 反余切1、atan(1/x)
                         if (n == 0)
                         {
-                            c = Math.Atan(this.a0);
+                            c = Math.Atan(1 / this.a0);
                             a = this.Data.Value(fv, c);
                         }
                         else if (n == 1)
                         {
                             for (int i = 0; i < this.a1.Length; i++)
                             {
-                                this.a1[i] = Math.Atan(this.a1[i]);
+                                this.a1[i] = Math.Atan(1 / this.a1[i]);
                             }
                             a = this.Data.Value(fv, this.a1);
                         }
@@ -986,7 +986,7 @@ namespace Expression
                             {
                                 for (int j = 0; j <= this.a2.GetUpperBound(1); j++)
                                 {
-                                    this.a2[i , j] = Math.Atan(this.a2[i , j]);
+                                    this.a2[i , j] = Math.Atan(1 / this.a2[i , j]);
                                 }
                             }
                             a = this.Data.Value(fv, this.a2);
@@ -998,14 +998,14 @@ namespace Expression
                         if (n == 0)
                         {
                             // 2·atan(1) is π/2.
-                            c = Math.Atan(this.a0) + 2 * Math.Atan(1);
+                            c = Math.Atan(1 / this.a0) + 2 * Math.Atan(1);
                             a = this.Data.Value(fv, c);
                         }
                         else if (n == 1)
                         {
                             for (int i = 0; i < this.a1.Length; i++)
                             {
-                                this.a1[i] = Math.Atan(this.a1[i]) + 2 * Math.Atan(1);
+                                this.a1[i] = Math.Atan(1 / this.a1[i]) + 2 * Math.Atan(1);
                             }
                             a = this.Data.Value(fv, this.a1);
                         }
@@ -1015,7 +1015,7 @@ namespace Expression
                             {
                                 for (int j = 0; j <= this.a2.GetUpperBound(1); j++)
                                 {
-                                    this.a2[i , j] = Math.Atan(this.a2[i , j]) + 2 * Math.Atan(1);
+                                    this.a2[i , j] = Math.Atan(1 / this.a2[i , j]) + 2 * Math.Atan(1);
                                 }
                             }
                             a = this.Data.Value(fv, this.a2);
@@ -1146,15 +1146,15 @@ namespace Expression
                         #region 反双曲余切
                         if (n == 0)
                         {
-                            // ½·ln((1+x)/(1-x)), real only for |x| < 1.
-                            c = Math.Log((1 + this.a0) / (1 - this.a0)) / 2;
+                            // ½·ln((x+1)/(x-1)), real only for |x| > 1.
+                            c = Math.Log((this.a0 + 1) / (this.a0 - 1)) / 2;
                             a = this.Data.Value(fv, c);
                         }
                         else if (n == 1)
                         {
                             for (int i = 0; i < this.a1.Length; i++)
                             {
-                                this.a1[i] = Math.Log((1 + this.a1[i]) / (1 - this.a1[i])) / 2;
+                                this.a1[i] = Math.Log((this.a1[i] + 1) / (this.a1[i] - 1)) / 2;
                             }
                             a = this.Data.Value(fv, this.a1);
                         }
@@ -1164,7 +1164,7 @@ namespace Expression
                             {
                                 for (int j = 0; j <= this.a2.GetUpperBound(1); j++)
                                 {
-                                    this.a2[i , j] = Math.Log((1 + this.a2[i , j]) / (1 - this.a2[i , j])) / 2;
+                                    this.a2[i , j] = Math.Log((this.a2[i , j] + 1) / (this.a2[i , j] - 1)) / 2;
                                 }
                             }
                             a = this.Data.Value(fv, this.a2);

@@ -383,7 +383,9 @@ namespace Expression
             //否则把小区间再分为两部分，分别进行计算
             if (System.Math.Abs(i0 - i1 - i2) < ee || hh < gg)
             {
-                sum = sum + (i1 + i2);
+                // Simpson's rule from the two trapezoid estimates: (4(i1+i2) - i0)/3 = h/6 (y0 +
+                // 4ym + y1).
+                sum = sum + (4 * (i1 + i2) - i0) / 3;
             }
             else
             {

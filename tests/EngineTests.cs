@@ -1,0 +1,100 @@
+using System;
+using Expression;
+using Xunit;
+
+namespace MathTool.Tests
+{
+    /// <summary>
+    /// The expression engine driven as MainClass drives it: functions registered through
+    /// Calc.Func in "sort desc" order, constants loaded as "name=value".
+    /// </summary>
+    public class EngineTests
+    {
+        static readonly string[] Names = {
+            "a", "c", "n", "tg", "lg", "ln", "sin", "cos", "tan", "cot", "sec", "csc", "log", "floor",
+            "ceil", "sgn", "rand", "djf", "sum", "avg", "max", "min", "var", "std", "sinh", "cosh",
+            "tanh", "coth", "sech", "csch", "inv", "atan", "asin", "acos", "acot", "arccot", "asec",
+            "acsc", "asinh", "acosh", "acoth", "m" };
+
+        readonly Calc calc = new Calc();
+
+        public EngineTests()
+        {
+            calc.Func.Clear();
+            int[] ids = new int[Names.Length];
+            for (int i = 0; i < ids.Length; i++) ids[i] = i;
+            Array.Sort(ids, (x, y) => Names[y].Length != Names[x].Length ? Names[y].Length - Names[x].Length : x - y);
+            foreach (int i in ids) calc.Func.SetFunc(Names[i], i + 1);
+            calc.Data.Const.Clear();
+            string pi = "pi=3.141592653589793";
+            calc.Calculation(ref pi);
+        }
+
+        string Run(string s)
+        {
+            calc.Calculation(ref s);
+            return s;
+        }
+
+        [Fact]
+        public void ArithmeticFollowsPrecedence()
+        {
+            Assert.Equal("7", Run("1+2*3"));
+            Assert.Equal("9", Run("(1+2)*3"));
+        }
+
+        [Fact]
+        public void ConstantsReachFunctions()
+        {
+            Assert.Equal("0.5", Run("sin(pi/6)"));
+        }
+
+        [Fact]
+        public void AssignmentPersistsBetweenCalls()
+        {
+            Assert.Equal("a=2", Run("a=2"));
+            Assert.Equal("6", Run("a*3"));
+        }
+
+        [Fact]
+        public void EquationGivesBothRoots()
+        {
+            string s = "x^2-4=0";
+            Assert.Equal(-3, calc.Calculation(ref s));
+            Assert.Contains("2", s);
+            Assert.Contains("-2", s);
+        }
+
+        [Fact]
+        public void DefiniteIntegral()
+        {
+            Assert.Equal("0.333333", Run("djf(x^2|0,1)"));
+        }
+
+        [Fact]
+        public void UserProcedureReturnsItsValue()
+        {
+            calc.Func.SetFunc("fab", 43);
+            calc.Func.AddSub(43);
+            calc.Func.SetSub(43, new[] { "a,b", "return a*b+1" });
+            Assert.Equal("7", Run("fab(2,3)"));
+        }
+
+        [Fact]
+        public void ArcCotangentMended()
+        {
+            Assert.Equal("0.463648", Run("acot(2)"));
+        }
+
+        [Fact]
+        public void ErrorsGiveTextNotCrash()
+        {
+            string s = "1+";
+            Assert.True(calc.Calculation(ref s) < 0);
+            Assert.NotEqual("", s);
+            s = "1+zz";
+            Assert.True(calc.Calculation(ref s) < 0);
+            Assert.Contains("zz", s);
+        }
+    }
+}
