@@ -69,6 +69,8 @@ namespace MathTool.Tests
         public void DefiniteIntegral()
         {
             Assert.Equal("0.333333", Run("djf(x^2|0,1)"));
+            // An integrand that opens with a bracket keeps its whole text.
+            Assert.Equal("2.333333", Run("djf((x+1)^2|0,1)"));
         }
 
         [Fact]
@@ -76,8 +78,8 @@ namespace MathTool.Tests
         {
             calc.Func.SetFunc("fab", 43);
             calc.Func.AddSub(43);
-            calc.Func.SetSub(43, new[] { "a,b", "return a*b+1" });
-            Assert.Equal("7", Run("fab(2,3)"));
+            calc.Func.SetSub(43, new[] { "a,b", "print a is {a}", "return a*b+1" });
+            Assert.Equal("a is 2\r\n7", Run("fab(2,3)"));
         }
 
         [Fact]

@@ -32,7 +32,17 @@ namespace Expression
             op.DataTmp = data;
             //** 连乘与 ++ 连加在内部写作 $ 与 `
             s = func.Replace(s.Trim().Replace("**", "$").Replace("++", "`"));
-            int r = op.Calculation(ref s);
+            int r;
+            try
+            {
+                r = op.Calculation(ref s);
+            }
+            catch (Exception e)
+            {
+                //如 2x 这样无法识别的数字
+                s = e.Message;
+                return -1;
+            }
             if (r >= 0)
             {
                 s = op.Exp.Data.ToString();

@@ -329,7 +329,7 @@ namespace Expression
                 {/******下标参数函数在这需要特殊处理*******/
                     //找到匹配的结束符
                     int snumber = 0;
-                    int ii = i + 2;
+                    int ii = i + 1;
                     while (ii < s.Length)
                     {
                         char c = s[ii];
