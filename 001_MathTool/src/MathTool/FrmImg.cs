@@ -141,7 +141,7 @@ namespace MathTool {
 					x1 = 0;
 					x2 = 0;
 				}
-				Equation eq = new Equation(new DB());
+				Equation eq = new Equation(new DataLib.DB());
 				DataLib.FUNC fn = new FUNC();
 				Regex reg = new Regex(@" {2,}", RegexOptions.Compiled);
 				fx = reg.Replace(fx, " ").Trim();

@@ -162,7 +162,7 @@ namespace MathTool
             // 
             // imageListMenu
             // 
-            this.imageListMenu.ImageStream = ((System.Windows.Forms.ImageListStreamer)(resources.GetObject("imageListMenu.ImageStream")));
+            this.imageListMenu.Images.AddStrip(new System.Drawing.Bitmap(160, 16)); // ten blank images: the .resx has no ImageListStreamer, which Mono cannot write
             this.imageListMenu.TransparentColor = System.Drawing.Color.Lime;
             this.imageListMenu.Images.SetKeyName(0, "10.gif");
             this.imageListMenu.Images.SetKeyName(1, "11.gif");

@@ -66,6 +66,7 @@ namespace MathTool
                     for (int j = 0; j < n4; j++)
                     {
                         Calc.Func.AddSub(Convert.ToInt16(Row[j][0]));
+                        SetFunc(Convert.ToInt32(Row[j][0]));
                         pb.Value = i;
                         Application.DoEvents();
                         i++;
@@ -212,9 +213,9 @@ namespace MathTool
         {
             Db.Cmd("select parm,expression from CustomFunc where id=" + fn);
             int v = Db.DataTable(ref DT);
-            // Row 0 must exist; the stored body is split into lines on CRLF.
+            // Row 0 must exist; the stored body is split into lines on CRLF or LF (a TextBox on Mono gives LF).
             string funtend = DT.Rows[0][1].ToString();
-            Regex regex = new Regex("\\r\\n", RegexOptions.Compiled);
+            Regex regex = new Regex("\\r?\\n", RegexOptions.Compiled);
 
             string[] s = regex.Split(funtend);
             Dictionary<int, String> dcfun = new Dictionary<int, string>();
