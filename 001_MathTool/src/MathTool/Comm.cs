@@ -33,7 +33,7 @@ namespace MathTool
 			set { 
 				total=value.Length;
 				data = value;
-				sortdata = data;
+				sortdata = (double[])data.Clone(); Array.Sort(sortdata);
 				for (int i = 0; i < total; i++) {
 					if(data[i]!=sortdata[i])
 					{

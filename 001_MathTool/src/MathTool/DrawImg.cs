@@ -179,7 +179,7 @@ namespace MathTool
             double x = left;
             // Walks the drawn x positions with the same left offset and returns the point whose
             // pixel x matches exactly, or -1.
-            double wxi = (w - 80d) / count;
+            double wxi = (w - 60d) / count;
             for (int i = start; i < end; i++)
             {
                 int xi = Convert.ToInt32(x);

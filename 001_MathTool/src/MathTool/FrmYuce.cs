@@ -1,6 +1,5 @@
 using System;
 using System.Collections.Generic;
-using System.Data;
 using System.Drawing;
 using System.Windows.Forms;
 
@@ -181,6 +180,7 @@ namespace MathTool {
 			ci.StartDate = start;
 			ci.ResultNum = Convert.ToInt32(StringToNum(txtNum.Text));
 			count = data.Length;
+			statusLabel.Text = "";
 			mode = 0;
 			for (int k = 200; k < 204; k++) {
 				if (ci.CheckIndex(k)) mode = 1;
@@ -249,6 +249,7 @@ namespace MathTool {
 				series = new DataImg[] { d0, d1 };
 			}
 			mode = 2;
+			statusLabel.Text = "";
 			draw();
 		}
 
