@@ -44,6 +44,12 @@ namespace MathTool.Tests
         }
 
         [Fact]
+        public void JoinChains()
+        {
+            Assert.Equal("1,2,3", Run("1&2&3"));
+        }
+
+        [Fact]
         public void ConstantsReachFunctions()
         {
             Assert.Equal("0.5", Run("sin(pi/6)"));

@@ -1751,9 +1751,9 @@ namespace Expression
 			}
 			else
 			{
-				// Every '&' is wrapped as "[&]" so the matrix join code can handle it. After
+				// The first '&' is wrapped as "[&]" so the matrix join code can handle it. After
 				// wrapping, the '[' sits at i and the ']' at i+2.
-				s = s.Replace("&","[&]");
+				s = s.Substring(0, i) + "[&]" + s.Substring(i + 1);
 				string si=s;
 				int ci = this.Matrixdo(i, i + 2, ref si);
 				if (ci < 0) return false;
