@@ -1,47 +1,19 @@
 using System;
 using System.Drawing;
 using System.IO;
-using System.Reflection;
 using System.Windows.Forms;
-using DB;
 using Xunit;
 
 namespace MathTool.Tests
 {
     /// <summary>
-    /// The graph screen as the program runs it: a fresh copy of dll/db.dll, the functions
-    /// registered by InitFunc (as FrmStart does), then FrmImg's 画图 and 清空 handlers and its
-    /// ImgDraw. Needs an X display (xvfb-run).
+    /// The graph screen: FrmImg's 画图 and 清空 handlers and its ImgDraw.
     /// </summary>
-    public class ImgTests
+    public class ImgTests : ScreenTest<FrmImg>
     {
-        readonly string dir;
-        readonly FrmImg form;
-
-        public ImgTests()
-        {
-            dir = Path.Combine(Path.GetTempPath(), "frmimg-" + Guid.NewGuid().ToString("N"));
-            Directory.CreateDirectory(Path.Combine(dir, "dll"));
-            File.Copy(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "dll", "db.dll"), Path.Combine(dir, "dll", "db.dll"));
-            Environment.CurrentDirectory = dir;
-            typeof(MainClass).GetField("pb", BindingFlags.NonPublic | BindingFlags.Static).SetValue(null, new ProgressBar());
-            form = new FrmImg();
-            InitFunc();
-        }
-
-        void InitFunc()
-        {
-            typeof(MainClass).GetMethod("InitFunc", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(form, null);
-        }
-
-        T Field<T>(string name)
-        {
-            return (T)typeof(FrmImg).GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(form);
-        }
-
         void Handler(string name)
         {
-            typeof(FrmImg).GetMethod(name, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(form, new object[] { form, EventArgs.Empty });
+            Invoke(name, form, EventArgs.Empty);
         }
 
         /// <summary>
@@ -96,26 +68,7 @@ namespace MathTool.Tests
         [Fact]
         public void UserFunctionSavedInSettingsIsPlotted()
         {
-            // The statements of FrmSet's 添加, then its InitFunc.
-            Db db = new Db();
-            int fvalue = db.FuncId() + 1;
-            db.Cmd("Insert into func(title,funcname,funcvalue,sort,exp,use,txt,type) values(@title,@funcname,@funcvalue,@sort,@exp,@use,@txt,@type)");
-            db.Parm("title", 50, "sqa");
-            db.Parm("funcname", 50, "sqa");
-            db.Parm("funcvalue", fvalue);
-            db.Parm("sort", 3);
-            db.Parm("exp", 50, "");
-            db.Parm("use", 250, "");
-            db.Parm("txt", "");
-            db.Parm("type", 1);
-            db.Execute();
-            db.Cmd("Insert into CustomFunc(id,parm,expression,line) values(@id,@parm,@expression,@line)");
-            db.Parm("id", fvalue);
-            db.Parm("parm", 50, "x");
-            db.Parm("expression", "x^2+1");
-            db.Parm("line", 1);
-            db.Execute();
-            InitFunc();
+            AddFunc("sqa", "sqa", "x", "x^2+1", 1);
 
             Plot("sqa(x)", "0", "5");
             ImgData d = Field<ImgDraw>("dw").GetData(0);

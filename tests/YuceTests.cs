@@ -1,38 +1,16 @@
 using System;
 using System.Drawing;
-using System.IO;
 using System.Reflection;
 using System.Windows.Forms;
-using DB;
 using Xunit;
 
 namespace MathTool.Tests
 {
     /// <summary>
-    /// The forecast screen as the program opens it: a fresh copy of dll/db.dll, the functions
-    /// registered by InitFunc (as FrmStart does), then FrmYuce's handlers driven with typed data.
-    /// Needs an X display (xvfb-run).
+    /// The forecast screen: FrmYuce's handlers driven with typed data.
     /// </summary>
-    public class YuceTests
+    public class YuceTests : ScreenTest<FrmYuce>
     {
-        FrmYuce form;
-
-        public YuceTests()
-        {
-            string dir = Path.Combine(Path.GetTempPath(), "frmyuce-" + Guid.NewGuid().ToString("N"));
-            Directory.CreateDirectory(Path.Combine(dir, "dll"));
-            File.Copy(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "dll", "db.dll"), Path.Combine(dir, "dll", "db.dll"));
-            Environment.CurrentDirectory = dir;
-            typeof(MainClass).GetField("pb", BindingFlags.NonPublic | BindingFlags.Static).SetValue(null, new ProgressBar());
-            form = new FrmYuce();
-            typeof(MainClass).GetMethod("InitFunc", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(form, null);
-        }
-
-        T Field<T>(string name)
-        {
-            return (T)typeof(FrmYuce).GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(form);
-        }
-
         /// <summary>
         /// Runs a handler and returns the text of the message box it showed (closed at once), or
         /// null when it showed none.
@@ -57,7 +35,7 @@ namespace MathTool.Tests
                 }
             };
             t.Start();
-            typeof(FrmYuce).GetMethod(name, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(form, new object[] { form, e ?? EventArgs.Empty });
+            Invoke(name, form, e ?? EventArgs.Empty);
             t.Stop();
             t.Dispose();
             return shown;
@@ -120,38 +98,11 @@ namespace MathTool.Tests
             Assert.Equal("请输入预测数据!", Handler("btComm_Click"));
         }
 
-        /// <summary>
-        /// Adds a forecast model with the statements FrmSet's 添加 runs (type 2), re-registers the
-        /// functions as FrmSet does, and opens the screen again so its list shows the model.
-        /// </summary>
-        void AddModel(string title, string name, string parm, string body)
-        {
-            Db db = new Db();
-            int fvalue = db.FuncId() + 1;
-            db.Cmd("Insert into func(title,funcname,funcvalue,sort,exp,use,txt,type) values(@title,@funcname,@funcvalue,@sort,@exp,@use,@txt,@type)");
-            db.Parm("title", 50, title);
-            db.Parm("funcname", 50, name);
-            db.Parm("funcvalue", fvalue);
-            db.Parm("sort", name.Length);
-            db.Parm("exp", 50, "");
-            db.Parm("use", 250, "");
-            db.Parm("txt", "");
-            db.Parm("type", 2);
-            db.Execute();
-            db.Cmd("Insert into CustomFunc(id,parm,expression,line) values(@id,@parm,@expression,@line)");
-            db.Parm("id", fvalue);
-            db.Parm("parm", 50, parm);
-            db.Parm("expression", body);
-            db.Parm("line", body.Split('\n').Length);
-            db.Execute();
-            typeof(MainClass).GetMethod("InitFunc", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(form, null);
-            form = new FrmYuce();
-        }
-
         // The forecast for each point is the mean of the two before it; one point is forecast.
         void RunMovingAverage(string data)
         {
-            AddModel("两项移动平均", "ydpj", "a", "y=(a[1],a[1])[&](a[~2])\r\ncheck a,y\r\nreturn y");
+            AddFunc("两项移动平均", "ydpj", "a", "y=(a[1],a[1])[&](a[~2])\r\ncheck a,y\r\nreturn y", 2);
+            form = new FrmYuce();
             ListBox list = Field<ListBox>("lstModel");
             list.SelectedIndex = list.Items.IndexOf("两项移动平均");
             Field<TextBox>("txtData").Text = data;
@@ -175,8 +126,7 @@ namespace MathTool.Tests
 
         string Point(int x)
         {
-            typeof(FrmYuce).GetMethod("Pic_MouseMove", BindingFlags.NonPublic | BindingFlags.Instance)
-                .Invoke(form, new object[] { form, new MouseEventArgs(MouseButtons.None, 0, x, 50, 0) });
+            Invoke("Pic_MouseMove", form, new MouseEventArgs(MouseButtons.None, 0, x, 50, 0));
             return Field<ToolStripStatusLabel>("statusLabel").Text;
         }
 
@@ -194,8 +144,7 @@ namespace MathTool.Tests
         {
             RunMovingAverage("1 2 3 4 5 6 7 8 9 10 11 12");
             Message m = new Message();
-            bool done = (bool)typeof(FrmYuce).GetMethod("ProcessCmdKey", BindingFlags.NonPublic | BindingFlags.Instance)
-                .Invoke(form, new object[] { m, Keys.Right });
+            bool done = (bool)Invoke("ProcessCmdKey", m, Keys.Right);
             Assert.True(done);
             // The first drawn point is now the second one.
             Assert.StartsWith("第2点", Point(30));
