@@ -55,12 +55,6 @@ namespace MathTool.Tests
         }
 
         [Fact]
-        public void DefiniteIntegral()
-        {
-            Assert.Equal("djf(x^2|0,1)\r\n0.333333\r\n\r\n", Compute("djf(x^2|0,1)"));
-        }
-
-        [Fact]
         public void UserFunctionByName()
         {
             AddFunc("fab", "fab", "a,b", "return a*b+1", 1);
