@@ -1,5 +1,4 @@
 using System;
-using System.Configuration;
 using System.Globalization;
 using System.IO;
 using LibReg;
@@ -8,16 +7,24 @@ using Xunit;
 namespace MathTool.Tests
 {
     /// <summary>
-    /// Reg as MainClass constructs it; its state file lies in the RegPath folder of the tests'
-    /// App.config, and each test starts without one (a first start on this machine).
+    /// Reg as MainClass constructs it. Each test starts without a state file (a first start on
+    /// this machine); the one that was there is put back afterwards.
     /// </summary>
-    public class RegTests
+    public class RegTests : IDisposable
     {
-        readonly string file = Path.Combine(Path.GetFullPath(ConfigurationManager.AppSettings["RegPath"]), "Math.dat");
+        readonly string file = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData), "LibReg", "Math.dat");
+        readonly string[] kept;
 
         public RegTests()
         {
+            if (File.Exists(file)) kept = File.ReadAllLines(file);
             File.Delete(file);
+        }
+
+        public void Dispose()
+        {
+            File.Delete(file);
+            if (kept != null) File.WriteAllLines(file, kept);
         }
 
         static Reg Start()

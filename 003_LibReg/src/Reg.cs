@@ -1,5 +1,4 @@
 using System;
-using System.Configuration;
 using System.Globalization;
 using System.IO;
 using System.Security.Cryptography;
@@ -57,11 +56,8 @@ namespace LibReg
             info.Email = email;
             info.Computer = Code(Environment.MachineName + "|" + Environment.UserName + "|" + Environment.OSVersion.Platform, 16, 16);
             info.MacCode = Code(softCode + "|" + info.Computer, 25, 36);
-            // The state folder is the appSettings value RegPath, else LibReg in the user's
-            // application-data folder.
-            dir = ConfigurationManager.AppSettings["RegPath"];
-            if (string.IsNullOrEmpty(dir))
-                dir = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData), "LibReg");
+            // The state folder is LibReg in the user's application-data folder.
+            dir = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData), "LibReg");
             file = Path.Combine(dir, softCode + ".dat");
             // The state file holds a line each: trial start (yyyy-MM-dd), use count, registration code.
             string code = "";
