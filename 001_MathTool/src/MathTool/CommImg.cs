@@ -429,7 +429,7 @@ namespace MathTool
 		/// Values are 1-based offsets from startdate: 1 maps to startdate, and 3 with datastyle 3
 		/// maps to startdate plus 2 days. Any other style gives an empty label.
 		/// </summary>
-		string DateToString(double d){
+		internal string DateToString(double d){
 			d-=1;
 			switch(datastyle){
 				case 1:

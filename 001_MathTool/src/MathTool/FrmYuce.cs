@@ -132,6 +132,8 @@ namespace MathTool {
 			cm.Round = StringToNum(txtRound.Text);
 			cm.Data = data;
 			ci.Clear();
+			ci.DataStyle = style;
+			ci.StartDate = start;
 			string txt = "";
 			for (int k = 0; k < cb.Length; k++) {
 				if (!cb[k].Checked) continue;
@@ -147,11 +149,11 @@ namespace MathTool {
 					if (r < 0) continue;
 					CommData_2 cd2 = new CommData_2();
 					cd2.Y = cm.Value_2();
-					cd2.index = 200 + k;
-					cd2.color = Cr.getColor(k + 1);
 					txt += cb[k].Text + "可公度数值统计\r\n";
 					foreach (KeyValuePair<double, int> kv in cd2.Y) {
-						txt += "数值：" + valuetext(kv.Key, style, start).PadRight(12, ' ') + "可公度数：" + kv.Value + "\r\n";
+						// A time or date is written as CommImg writes it.
+						string value = style == 0 ? kv.Key.ToString() : ci.DateToString(kv.Key);
+						txt += "数值：" + value.PadRight(12, ' ') + "可公度数：" + kv.Value + "\r\n";
 					}
 					txt += "\r\n";
 				} else {
@@ -176,8 +178,6 @@ namespace MathTool {
 					ci.Data(cd.index, cd);
 				}
 			}
-			ci.DataStyle = style;
-			ci.StartDate = start;
 			ci.ResultNum = Convert.ToInt32(StringToNum(txtNum.Text));
 			count = data.Length;
 			statusLabel.Text = "";
@@ -188,20 +188,6 @@ namespace MathTool {
 			draw();
 			if (mode == 1) txt = ci.Txt;
 			txtResult.Text = txt;
-		}
-
-		/// <summary>
-		/// A value as the data box gave it: a number, or the time or date it stands for (1 is the
-		/// first entry), as CommImg writes them.
-		/// </summary>
-		string valuetext(double d, int style, DateTime start) {
-			switch (style) {
-				case 1:
-					return start.AddMinutes(d - 1).ToShortTimeString();
-				case 3:
-					return start.AddDays(d - 1).ToShortDateString();
-			}
-			return d.ToString();
 		}
 
 		void btModel_Click(object sender, EventArgs e) {
