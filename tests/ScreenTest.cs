@@ -2,7 +2,6 @@ using System;
 using System.IO;
 using System.Reflection;
 using System.Windows.Forms;
-using DB;
 
 namespace MathTool.Tests
 {
@@ -41,7 +40,12 @@ namespace MathTool.Tests
 
         protected F Field<F>(string name)
         {
-            return (F)typeof(T).GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(form);
+            return Field<F>(form, name);
+        }
+
+        static F Field<F>(object obj, string name)
+        {
+            return (F)obj.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(obj);
         }
 
         protected object Invoke(string name, params object[] args)
@@ -50,29 +54,19 @@ namespace MathTool.Tests
         }
 
         /// <summary>
-        /// Adds a user function (type 1) or forecast model (type 2) with the statements FrmSet's
-        /// 添加 runs, then re-registers the functions as FrmSet does.
+        /// Adds a user function (type 1) or forecast model (type 2) through the settings screen's
+        /// 添加 button, then re-registers the functions as FrmSet does.
         /// </summary>
         protected void AddFunc(string title, string name, string parm, string body, int type)
         {
-            Db db = new Db();
-            int fvalue = db.FuncId() + 1;
-            db.Cmd("Insert into func(title,funcname,funcvalue,sort,exp,use,txt,type) values(@title,@funcname,@funcvalue,@sort,@exp,@use,@txt,@type)");
-            db.Parm("title", 50, title);
-            db.Parm("funcname", 50, name);
-            db.Parm("funcvalue", fvalue);
-            db.Parm("sort", name.Length);
-            db.Parm("exp", 50, "");
-            db.Parm("use", 250, "");
-            db.Parm("txt", "");
-            db.Parm("type", type);
-            db.Execute();
-            db.Cmd("Insert into CustomFunc(id,parm,expression,line) values(@id,@parm,@expression,@line)");
-            db.Parm("id", fvalue);
-            db.Parm("parm", 50, parm);
-            db.Parm("expression", body);
-            db.Parm("line", body.Split('\n').Length);
-            db.Execute();
+            using (FrmSet set = new FrmSet())
+            {
+                foreach (var box in new[] { new[] { "textBoxFuncNewName", title }, new[] { "textBoxFuncNewLogo", name },
+                    new[] { "textBoxFuncNewParm", parm }, new[] { "textBoxFuncNewBody", body } })
+                    Field<TextBox>(set, box[0]).Text = box[1];
+                Field<ComboBox>(set, "cmbtype").Text = Field<string[]>(set, "typ")[type];
+                typeof(FrmSet).GetMethod("buttonFuncNew_Click", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(set, new object[] { null, EventArgs.Empty });
+            }
             InitFunc();
         }
     }
