@@ -10,9 +10,12 @@ namespace LibNet
     public class Net
     {
         StringBuilder parm = new StringBuilder();
+        // The fields as Parm added them, kept apart from parm, so that every SendData sends them.
+        StringBuilder fields = new StringBuilder();
         public void Parm(string ParmName, string ParmValue)
         {
             parm.Append(ParmName + "=" + ParmValue + "&");
+            fields.Append(ParmName + "=" + ParmValue + "&");
         }
         public string Value
         {
@@ -22,12 +25,11 @@ namespace LibNet
         {
             try 
             {
-                // Drop the trailing "&" that Parm appends after every field; an empty buffer is
-                // left as is.
-                if (parm.Length > 0)
-                    parm.Remove(parm.Length - 1, 1);
+                // Drop the trailing "&" that Parm appends after every field; no fields send an
+                // empty body.
+                string body = fields.Length > 0 ? fields.ToString(0, fields.Length - 1) : "";
                 Encoding encoding = Encoding.GetEncoding("GB2312");
-                byte[] data = encoding.GetBytes(parm.ToString());
+                byte[] data = encoding.GetBytes(body);
                 // Clear the buffer once the fields are encoded, so it can hold the reply or the
                 // error text that Value returns afterwards.
                 parm.Remove(0, parm.Length);

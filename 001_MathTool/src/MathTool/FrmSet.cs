@@ -853,7 +853,7 @@ namespace MathTool
                 new Thread(GetReg).Start();
                 // Name and mail are escaped for the query string. The order page receives name,
                 // machine code and mail as parameters.
-                Process.Start("http://shareware.skycn.com/orderform.php?purtype=unreg&soft_id=YOUR_SOFT_ID&userpname_GET=" + Uri.EscapeDataString(tUser.Text.Trim()) + "&usermcode_GET=" + RegInfo.Info.MacCode + "&usermail1_GET=" + Uri.EscapeDataString(tMail.Text.Trim()));
+                Open("http://shareware.skycn.com/orderform.php?purtype=unreg&soft_id=YOUR_SOFT_ID&userpname_GET=" + Uri.EscapeDataString(tUser.Text.Trim()) + "&usermcode_GET=" + RegInfo.Info.MacCode + "&usermail1_GET=" + Uri.EscapeDataString(tMail.Text.Trim()));
             }
         }
 
@@ -863,7 +863,7 @@ namespace MathTool
             if (CheckNameMail())
             {
                 new Thread(GetReg).Start();
-                Process.Start("http://www.pcsoft.com.cn/order/form_set_order_v2.aspx?cardID=YOUR_CARD_ID&userpname_GET=" + Uri.EscapeDataString(tUser.Text.Trim()) + "&usermcode_GET=" + RegInfo.Info.MacCode + "&usermail1_GET=" + Uri.EscapeDataString(tMail.Text.Trim()));
+                Open("http://www.pcsoft.com.cn/order/form_set_order_v2.aspx?cardID=YOUR_CARD_ID&userpname_GET=" + Uri.EscapeDataString(tUser.Text.Trim()) + "&usermcode_GET=" + RegInfo.Info.MacCode + "&usermail1_GET=" + Uri.EscapeDataString(tMail.Text.Trim()));
             }
         }
 

@@ -168,7 +168,7 @@ namespace MathTool
 					if (RegInfo.Info.UseCount<3)
 					{
 						// A failure to open the help page is ignored.
-						Process.Start("安装使用说明.htm");
+						Open("安装使用说明.htm");
 					}
 				}
 				catch

@@ -59,7 +59,7 @@ namespace MathTool {
 			// of the requested screen.
 			if (RegInfo.Info.IsReg == 2 && RegInfo.Info.UseCount > 150) {
 				frm = 3;
-				System.Diagnostics.Process.Start("http://shareware.skycn.com/orderform.php?purtype=unreg&soft_id=SOFT_ID_PLACEHOLDER&userpname_GET=&usermcode_GET=" + RegInfo.Info.MacCode + "&usermail1_GET=");
+				Open("http://shareware.skycn.com/orderform.php?purtype=unreg&soft_id=SOFT_ID_PLACEHOLDER&userpname_GET=&usermcode_GET=" + RegInfo.Info.MacCode + "&usermail1_GET=");
 			}
 			Run(frm);
 			this.Close();

@@ -482,9 +482,21 @@ namespace MathTool
             if (RegInfo.Info.IsReg == 2)
             {
                 MessageBox.Show("您的试用期已过!如果你想继续使用本软件!请您购买正式版本!\r\n联系电话:000-0000-0000 QQ:10000000 E-Mail:sales@support.example");
-                System.Diagnostics.Process.Start("http://shareware.skycn.com/orderform.php?purtype=unreg&soft_id=SOFT_ID&userpname_GET=&usermcode_GET=" + RegInfo.Info.MacCode + "&usermail1_GET=");
+                Open("http://shareware.skycn.com/orderform.php?purtype=unreg&soft_id=SOFT_ID&userpname_GET=&usermcode_GET=" + RegInfo.Info.MacCode + "&usermail1_GET=");
             }
 
+        }
+        /// <summary>
+        /// 用默认程序打开网页或文件
+        /// </summary>
+        protected static void Open(string page)
+        {
+            // Mono never hands a page or file on to xdg-open, so off Windows xdg-open is started
+            // itself, with the page as its one argument.
+            if (Environment.OSVersion.Platform == PlatformID.Win32NT)
+                System.Diagnostics.Process.Start(page);
+            else
+                System.Diagnostics.Process.Start("xdg-open", "\"" + page + "\"");
         }
         /// <summary>
         /// 注册码-字符格式化
