@@ -1302,6 +1302,7 @@ namespace MathTool
             this.textBoxConstEditLogo.Name = "textBoxConstEditLogo";
             this.textBoxConstEditLogo.Size = new System.Drawing.Size(139, 21);
             this.textBoxConstEditLogo.TabIndex = 4;
+            this.textBoxConstEditLogo.TextChanged += new System.EventHandler(this.textBoxConstEditLogo_TextChanged);
             // 
             // label16
             // 

@@ -60,7 +60,7 @@ namespace MathTool
             foreach (string i in typ)
                 this.cmbtype.Items.Add(i);
             // Index 1 is the user-function entry, the default type for new functions.
-            this.cmbtype.SelectedIndex = 1;
+            this.cmbtype.Text = this.typ[1];
         }
 
         private void buttonCalc_Click(object sender, EventArgs e)
@@ -472,6 +472,7 @@ namespace MathTool
                     this.listViewConst.Items[i].SubItems.Add(Row[i][3].ToString());
                 }
             }
+            id = "";
             this.buttonConst.Text = "添加";
             this.buttonConstClear.Visible = false;
         }
@@ -502,7 +503,10 @@ namespace MathTool
                     this.listViewOp.Items[i].SubItems.Add(Row[i][3].ToString());
                 }
             }
+            // Add mode: no row picked on any tab is updated, and a new symbol can be typed.
+            id = "";
             this.buttonOp.Text = "添加";
+            this.textBoxOpLogo.Enabled = true;
         }
 
         private void buttonOp_Click(object sender, EventArgs e)
@@ -544,6 +548,7 @@ namespace MathTool
             this.textBoxOpExp.Text = "";
             this.textBoxOpUse.Text = "";
             this.buttonOp.Text = "添加";
+            this.textBoxOpLogo.Enabled = true;
         }
 
         private void buttonFuncNew_Click(object sender, EventArgs e)
@@ -646,6 +651,11 @@ namespace MathTool
 
         private void buttonFuncClear_Click(object sender, EventArgs e)
         {
+            // Add mode is set first, so that bt2, run as each box empties, disables the button.
+            // The type goes back to user function, the default that FrmSet_Load sets.
+            id = "";
+            this.buttonFuncNew.Text = "添加";
+            this.cmbtype.Text = this.typ[1];
             this.textBoxFuncNewExp.Text = "";
             this.textBoxFuncNewUse.Text = "";
             this.textBoxFuncNewLogo.Text = "";
@@ -653,7 +663,6 @@ namespace MathTool
             this.textBoxFuncNewHelp.Text = "";
             this.textBoxFuncNewParm.Text = "";
             this.textBoxFuncNewBody.Text = "";
-            this.buttonFuncNew.Text = "添加";
             // Clearing re-enables the parameter and body boxes that a loaded system function
             // locked.
             this.textBoxFuncNewParm.Enabled = true;
