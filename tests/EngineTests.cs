@@ -89,6 +89,35 @@ namespace MathTool.Tests
         }
 
         [Fact]
+        public void UserFunctionTakesCallsAsArguments()
+        {
+            calc.Func.SetFunc("hyp", 44);
+            calc.Func.SetFunc("f", 45);
+            calc.Func.AddSub(44);
+            calc.Func.SetSub(44, new[] { "a,b", "s=a^2+b^2", "return s~" });
+            calc.Func.AddSub(45);
+            calc.Func.SetSub(45, new[] { "x", "return x^2+1" });
+            Assert.Equal("26", Run("f(hyp(3,4))"));
+            Assert.Equal("2.828427", Run("hyp(f(1),f(1))"));
+            Assert.Equal("26", Run("f(max(1,5))"));
+            Assert.Equal("3", Run("max(f(1),3)"));
+        }
+
+        /// <summary>
+        /// Each operator level puts its result in place of its own operands only; the sums of 22
+        /// numbers hold keys such as 21*22, where the text "1*2" of the first pair stands again.
+        /// </summary>
+        [Fact]
+        public void OperatorsReplaceOnlyTheirOwnOperands()
+        {
+            Assert.Equal("33", Run("-1+2+3+4+5+6+7+8+9-10"));
+            string middle = "+3+4+5+6+7+8+9+10+11+12+13+14+15+16+17+18+19+20+";
+            Assert.Equal("671", Run("1*2" + middle + "21*22"));
+            Assert.Equal("649", Run("1^2" + middle + "21^2"));
+            Assert.Equal("440", Run("1#2" + middle + "21#2"));
+        }
+
+        [Fact]
         public void ArcCotangentMended()
         {
             Assert.Equal("0.463648", Run("acot(2)"));

@@ -78,6 +78,15 @@ namespace MathTool.Tests
         }
 
         [Fact]
+        public void DeletingAVariableIsNoError()
+        {
+            Compute("zz=3");
+            Assert.Equal("zz=\r\n\r\n\r\n", Compute("zz="));
+            Assert.Equal("", Field<ToolStripStatusLabel>("lbMsg").Text);
+            Assert.Contains("未赋值的变量", Compute("zz"));
+        }
+
+        [Fact]
         public void FunctionListShowsUsageAndInserts()
         {
             ListBox list = Field<ListBox>("lstFunc");

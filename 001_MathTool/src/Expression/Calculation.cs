@@ -1476,9 +1476,10 @@ namespace Expression
 						}
 						break;
 				}
-				// The operator text is rebuilt from the two keys so that exactly that pair is
-				// replaced by the result key.
-				s = s.Replace(sj, e.ToString());
+				// The operator text is rebuilt from the two keys, and only its text at this operator
+				// is replaced by the result key: Replace would also rewrite "1^2" in "11^23".
+				int k = i - sj.IndexOf(ci);
+				s = s.Substring(0, k) + e.ToString() + s.Substring(k + sj.Length);
 				return this.power(ref s);
 			}
 		}
@@ -1597,7 +1598,10 @@ namespace Expression
 						}
 						break;
 				}
-				s = s.Replace(sj, e.ToString());
+				// Only the text at this operator is replaced; Replace would also rewrite an equal
+				// text inside longer keys, such as the "1*2" in "11*23".
+				int k = i - sj.IndexOf(ci);
+				s = s.Substring(0, k) + e.ToString() + s.Substring(k + sj.Length);
 				return this.mul(ref s);
 			}
 
@@ -1648,7 +1652,9 @@ namespace Expression
 					err = "错误！在连加运算符 # 附近有语法错误";
 					return false;
 				}
-				s = s.Replace(sj, e.ToString());
+				// Only the text at this operator is replaced, not "1#2" in "11#23" as well.
+				int k = i - sj.IndexOf(ci);
+				s = s.Substring(0, k) + e.ToString() + s.Substring(k + sj.Length);
 				return this.addadd(ref s);
 			}
 		}
@@ -1737,7 +1743,10 @@ namespace Expression
 						}
 						break;
 				}
-				s = s.Replace(sj, e.ToString());
+				// Only the text at this operator is replaced; Replace would also rewrite an equal
+				// text inside longer keys, such as the "-1" that starts "-10".
+				int k = i - sj.IndexOf(ci);
+				s = s.Substring(0, k) + e.ToString() + s.Substring(k + sj.Length);
 				return this.add(ref s);
 			}
 

@@ -578,7 +578,7 @@ namespace Expression
                         n--;
                     }
                     if (c == '(') n++;
-                    else if (c == '_') return Function(ref s, b1);//识别_1等矩阵其他函数
+                    else if (c == '_' && fun.CheckSub(funid) == 0) return Function(ref s, b1);//识别_1等矩阵其他函数
                     sb.Append(c);
                 }
             }

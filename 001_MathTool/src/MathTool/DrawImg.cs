@@ -427,7 +427,7 @@ namespace MathTool
                     cen = 1 + (max + min) / (max - min);
                     x1 = Convert.ToInt16(x);
                     y1 = Convert.ToInt16((cen - dt.Value[start] * rat) * hm)+40;
-                    g.DrawString(("1"), new Font("", 12), brush, x1, h);
+                    g.DrawString((start + 1).ToString(), new Font("", 12), brush, x1, h);
                     p1 = new Point(x1, y1);
                     g.FillEllipse(brush, x1 - 4, y1 - 4, 8, 8);
                     for (int i = start + 1; i < end; i++)

@@ -224,7 +224,7 @@ namespace MathTool {
 			sfd.AddExtension = true;
 			sfd.CheckPathExists = true;
 			sfd.DefaultExt = "jpg";
-			sfd.Filter = "jpg|gif";
+			sfd.Filter = "jpg|*.jpg|gif|*.gif|png|*.png|bmp|*.bmp";
 			if (sfd.ShowDialog() != DialogResult.OK) return;
 			string path = sfd.FileName;
 			dw.Draw(Pic,path);

@@ -83,9 +83,10 @@ namespace MathTool
             }
             string s = exp;
             // s comes back as the value, "name=value" for an assignment, the solutions of an
-            // equation or the error text (-1), with the lines a script printed before it.
+            // equation or the error text (-1), with the lines a script printed before it. "a="
+            // deletes a and also gives -1, but with an empty s, which is no error.
             int r = Calc.Calculation(ref s);
-            lbMsg.Text = r == -1 ? "表达式有错误!" : "";
+            lbMsg.Text = r == -1 && s.Length > 0 ? "表达式有错误!" : "";
             txtResult.AppendText(exp + "\r\n" + s.Replace("\r\n", "\n").Replace("\n", "\r\n") + "\r\n\r\n");
             txtExp.SelectAll();
             txtExp.Focus();

@@ -330,7 +330,8 @@ namespace MathTool
                     // The first point is always 1, and later points are measured from it plus one.
                     dt.Add(0, 1);
 
-                    TimeSpan ts = DateTime.Parse(ss[1]) - StartDate;
+                    i = 1;
+                    TimeSpan ts = DateTime.Parse(ss[i]) - StartDate;
                     double d = ts.TotalMinutes + 1;
                     // If the first gap is under a day, every point is counted in minutes (a 30
                     // minute gap gives 31); otherwise in days (two days gives 3).
