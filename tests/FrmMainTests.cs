@@ -10,11 +10,6 @@ namespace MathTool.Tests
     /// </summary>
     public class FrmMainTests : ScreenTest<FrmMain>
     {
-        void Handler(string name)
-        {
-            Invoke(name, form, EventArgs.Empty);
-        }
-
         /// <summary>
         /// Types exp and clicks 计算; returns what the results box gained.
         /// </summary>

@@ -11,11 +11,6 @@ namespace MathTool.Tests
     /// </summary>
     public class ImgTests : ScreenTest<FrmImg>
     {
-        void Handler(string name)
-        {
-            Invoke(name, form, EventArgs.Empty);
-        }
-
         /// <summary>
         /// Types fx over x1..x2 and clicks 画图.
         /// </summary>

@@ -54,6 +54,14 @@ namespace MathTool.Tests
         }
 
         /// <summary>
+        /// Runs the form's event handler name as a click does.
+        /// </summary>
+        protected void Handler(string name)
+        {
+            Invoke(name, form, EventArgs.Empty);
+        }
+
+        /// <summary>
         /// Adds a user function (type 1) or forecast model (type 2) through the settings screen's
         /// 添加 button, then re-registers the functions as FrmSet does.
         /// </summary>

@@ -12,11 +12,6 @@ namespace MathTool.Tests
     /// </summary>
     public class SetTests : ScreenTest<FrmSet>
     {
-        void Handler(string name)
-        {
-            Invoke(name, form, EventArgs.Empty);
-        }
-
         /// <summary>
         /// Selects the row of list whose id column is id, as a click does.
         /// </summary>
