@@ -60,7 +60,7 @@ namespace MathTool
             foreach (string i in typ)
                 this.cmbtype.Items.Add(i);
             // Index 1 is the user-function entry, the default type for new functions.
-            this.cmbtype.Text = this.typ[1];
+            this.cmbtype.SelectedIndex = 1;
         }
 
         private void buttonCalc_Click(object sender, EventArgs e)
