@@ -1476,10 +1476,9 @@ namespace Expression
 						}
 						break;
 				}
-				// The operator text is rebuilt from the two keys, and only its text at this operator
-				// is replaced by the result key: Replace would also rewrite "1^2" in "11^23".
-				int k = i - sj.IndexOf(ci);
-				s = s.Substring(0, k) + e.ToString() + s.Substring(k + sj.Length);
+				// The operator text is rebuilt from the two keys so that exactly that pair is
+				// replaced by the result key.
+				s = this.replace(s, i, sj, e);
 				return this.power(ref s);
 			}
 		}
@@ -1598,10 +1597,7 @@ namespace Expression
 						}
 						break;
 				}
-				// Only the text at this operator is replaced; Replace would also rewrite an equal
-				// text inside longer keys, such as the "1*2" in "11*23".
-				int k = i - sj.IndexOf(ci);
-				s = s.Substring(0, k) + e.ToString() + s.Substring(k + sj.Length);
+				s = this.replace(s, i, sj, e);
 				return this.mul(ref s);
 			}
 
@@ -1652,9 +1648,7 @@ namespace Expression
 					err = "错误！在连加运算符 # 附近有语法错误";
 					return false;
 				}
-				// Only the text at this operator is replaced, not "1#2" in "11#23" as well.
-				int k = i - sj.IndexOf(ci);
-				s = s.Substring(0, k) + e.ToString() + s.Substring(k + sj.Length);
+				s = this.replace(s, i, sj, e);
 				return this.addadd(ref s);
 			}
 		}
@@ -1743,13 +1737,20 @@ namespace Expression
 						}
 						break;
 				}
-				// Only the text at this operator is replaced; Replace would also rewrite an equal
-				// text inside longer keys, such as the "-1" that starts "-10".
-				int k = i - sj.IndexOf(ci);
-				s = s.Substring(0, k) + e.ToString() + s.Substring(k + sj.Length);
+				s = this.replace(s, i, sj, e);
 				return this.add(ref s);
 			}
 
+		}
+		/// <summary>
+		/// Puts key e in place of sj, the operand text of the operator at i, there only. Replace
+		/// would also rewrite an equal text inside longer keys, such as the "-1" that starts "-10"
+		/// or the "1*2" in "11*23".
+		/// </summary>
+		private string replace(string s, int i, string sj, int e)
+		{
+			int k = i - sj.IndexOf(s[i]);
+			return s.Substring(0, k) + e.ToString() + s.Substring(k + sj.Length);
 		}
 		protected bool join(ref string s)//处理s中的与
 		{
