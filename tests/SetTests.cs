@@ -25,14 +25,35 @@ namespace MathTool.Tests
             Handler(handler);
         }
 
+        /// <summary>
+        /// Types each box, text pairs in order, and tells whether button is then enabled.
+        /// </summary>
+        bool Typed(string button, params string[] boxText)
+        {
+            for (int i = 0; i < boxText.Length; i += 2)
+                Field<TextBox>(boxText[i]).Text = boxText[i + 1];
+            return Field<Button>(button).Enabled;
+        }
+
         [Fact]
-        public void TakenConstantSymbolIsRefused()
+        public void TakenNameOrSymbolIsRefusedWhicheverIsTypedLast()
         {
             Invoke("showconstlist");
-            Field<TextBox>("textBoxConstEditName").Text = "假圆周率";
-            Field<TextBox>("textBoxConstEditLogo").Text = "pi";
-            Assert.False(Field<Button>("buttonConst").Enabled);
+            Assert.False(Typed("buttonConst", "textBoxConstEditName", "假圆周率", "textBoxConstEditLogo", "pi"));
             Assert.Equal(Color.Red, Field<TextBox>("textBoxConstEditLogo").ForeColor);
+            Handler("buttonConstClear_Click");
+            Assert.False(Typed("buttonConst", "textBoxConstEditLogo", "pi", "textBoxConstEditName", "假圆周率"));
+            Handler("buttonConstClear_Click");
+            Assert.False(Typed("buttonConst", "textBoxConstEditName", "圆周率", "textBoxConstEditLogo", "zz"));
+            Handler("buttonConstClear_Click");
+            Assert.True(Typed("buttonConst", "textBoxConstEditName", "重力加速度", "textBoxConstEditLogo", "g"));
+
+            // The quick edit on the function list, with avg picked: 组合数 is c's name, sin a symbol.
+            Invoke("showfunclist");
+            Pick("listViewFunc", "20", "listViewFunc_SelectedIndexChanged");
+            Assert.False(Typed("buttonFunc", "textBoxFuncEdit", "组合数", "textBoxFuncLogo", "avg2"));
+            Pick("listViewFunc", "20", "listViewFunc_SelectedIndexChanged");
+            Assert.False(Typed("buttonFunc", "textBoxFuncLogo", "sin", "textBoxFuncEdit", "平均值"));
         }
 
         [Fact]
@@ -72,6 +93,41 @@ namespace MathTool.Tests
             Field<TextBox>("textBoxOpTitle").Text = title;
             Field<TextBox>("textBoxOpLogo").Text = symbol;
             Handler("buttonOp_Click");
+        }
+
+        [Fact]
+        public void QuickEditUpdatesNoRowPickedOnAnotherTab()
+        {
+            Invoke("showfunclist");
+            Pick("listViewFunc", "20", "listViewFunc_SelectedIndexChanged");
+            Invoke("showoplist");
+            Pick("listViewOp", "9", "listViewOp_SelectedIndexChanged");
+            Invoke("showfunclist");
+            Field<TextBox>("textBoxFuncUse").Text += "。";
+            Handler("buttonFunc_Click");
+            Assert.Equal("正切函数", Title("9"));
+        }
+
+        [Fact]
+        public void EditOnTheAddTabUpdatesTheDoubleClickedRow()
+        {
+            AddFunc("用户函数f", "f", "x", "sin(x)", 1);
+            Invoke("showfunclist");
+            string f = Field<ListView>("listViewFunc").Items.Cast<ListViewItem>().First(i => i.SubItems[2].Text == "f").Text;
+            Pick("listViewFunc", f, "listViewFunc_DoubleClick");
+            Pick("listViewFunc", "7", "listViewFunc_SelectedIndexChanged");
+            Field<TextBox>("textBoxFuncNewName").Text = "用户函数g";
+            Handler("buttonFuncNew_Click");
+            Assert.Equal("正弦函数", Title("7"));
+            Assert.Equal("用户函数g", Title(f));
+        }
+
+        /// <summary>
+        /// The name column of the function list's row id.
+        /// </summary>
+        string Title(string id)
+        {
+            return Field<ListView>("listViewFunc").Items.Cast<ListViewItem>().First(i => i.Text == id).SubItems[1].Text;
         }
     }
 }

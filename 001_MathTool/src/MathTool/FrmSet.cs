@@ -22,6 +22,11 @@ namespace MathTool
         /// CustomFunc row.
         /// </summary>
         static string value;
+        /// <summary>
+        /// funcid is the id of the function loaded by double-click, the row that 修改 on the 添加函数
+        /// tab updates. A later single click moves id but not funcid.
+        /// </summary>
+        static string funcid;
         static int type;
         /// <summary>
         /// The array position is the stored type value. 0, 1 and 2 index both typ and Cr, so
@@ -153,6 +158,7 @@ namespace MathTool
             foreach (ListViewItem item in ListItems)
             {
                 id = item.SubItems[0].Text;
+                funcid = id;
                 Db.Cmd("select title,funcname,exp,use,txt,funcvalue,type from func where id=@id");
                 Db.Parm("id", id);
                 int Rows = Db.DataTable(ref DT);
@@ -336,11 +342,12 @@ namespace MathTool
         /// <summary>
         /// A constant name must differ from every listed name except the row being edited, matched
         /// through id. The comparison is exact and untrimmed, so differences in case or spacing
-        /// pass.
+        /// pass. The button stays disabled while the other box shows red, in this pair and the
+        /// quick edit's.
         /// </summary>
         private void textBoxConstEditName_TextChanged(object sender, EventArgs e)
         {
-            this.buttonConst.Enabled = true;
+            this.buttonConst.Enabled = textBoxConstEditLogo.ForeColor != Color.Red;
             if (this.textBoxConstEditName.Text.Length == 0)
             {
                 buttonConst.Enabled = false;
@@ -363,7 +370,7 @@ namespace MathTool
 
         private void textBoxConstEditLogo_TextChanged(object sender, EventArgs e)
         {
-            this.buttonConst.Enabled = true;
+            this.buttonConst.Enabled = textBoxConstEditName.ForeColor != Color.Red;
             if (this.textBoxConstEditLogo.Text.Length == 0)
             {
                 buttonConst.Enabled = false;
@@ -444,6 +451,7 @@ namespace MathTool
                     this.listViewFunc.Items[i].ForeColor = Cr[(Int16)Convert.ToInt16(Row[i][3])];
                 }
             }
+            id = "";
         }
 
         private void showconstlist()
@@ -616,7 +624,7 @@ namespace MathTool
                     Db.Parm("sort", slen);
                     Db.Parm("txt", help);
                     Db.Parm("type", sType);
-                    Db.Parm("id", id);
+                    Db.Parm("id", funcid);
                     Db.Execute();
                     // Type 0 updates only the func row. A user or forecast function also rewrites
                     // its CustomFunc row, found through value from the double-click.
@@ -755,7 +763,7 @@ namespace MathTool
         /// </summary>
         private void textBoxFuncEdit_TextChanged(object sender, EventArgs e)
         {
-            buttonFunc.Enabled = true;
+            buttonFunc.Enabled = textBoxFuncLogo.ForeColor != Color.Red;
             if (textBoxFuncEdit.Text.Length == 0)
             {
                 buttonFunc.Enabled = false;
@@ -778,7 +786,7 @@ namespace MathTool
 
         private void textBoxFuncLogo_TextChanged(object sender, EventArgs e)
         {
-            buttonFunc.Enabled = true;
+            buttonFunc.Enabled = textBoxFuncEdit.ForeColor != Color.Red;
             if (textBoxFuncLogo.Text.Length == 0)
             {
                 buttonFunc.Enabled = false;
