@@ -83,7 +83,7 @@ namespace MathTool.Tests
             AddOperator("新运算二", "@2");
 
             ListView ops = Field<ListView>("listViewOp");
-            Assert.Equal("乘方", ops.Items.Cast<ListViewItem>().First(i => i.Text == "7").SubItems[1].Text);
+            Assert.Equal("乘方", Title("listViewOp", "7"));
             Assert.Contains(ops.Items.Cast<ListViewItem>(), i => i.SubItems[2].Text == "@1");
             Assert.Contains(ops.Items.Cast<ListViewItem>(), i => i.SubItems[2].Text == "@2");
         }
@@ -105,7 +105,7 @@ namespace MathTool.Tests
             Invoke("showfunclist");
             Field<TextBox>("textBoxFuncUse").Text += "。";
             Handler("buttonFunc_Click");
-            Assert.Equal("正切函数", Title("9"));
+            Assert.Equal("正切函数", Title("listViewFunc", "9"));
         }
 
         [Fact]
@@ -118,16 +118,16 @@ namespace MathTool.Tests
             Pick("listViewFunc", "7", "listViewFunc_SelectedIndexChanged");
             Field<TextBox>("textBoxFuncNewName").Text = "用户函数g";
             Handler("buttonFuncNew_Click");
-            Assert.Equal("正弦函数", Title("7"));
-            Assert.Equal("用户函数g", Title(f));
+            Assert.Equal("正弦函数", Title("listViewFunc", "7"));
+            Assert.Equal("用户函数g", Title("listViewFunc", f));
         }
 
         /// <summary>
-        /// The name column of the function list's row id.
+        /// The name column of list's row id.
         /// </summary>
-        string Title(string id)
+        string Title(string list, string id)
         {
-            return Field<ListView>("listViewFunc").Items.Cast<ListViewItem>().First(i => i.Text == id).SubItems[1].Text;
+            return Field<ListView>(list).Items.Cast<ListViewItem>().First(i => i.Text == id).SubItems[1].Text;
         }
     }
 }
