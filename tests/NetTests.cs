@@ -1,3 +1,4 @@
+using System;
 using System.IO;
 using System.Net;
 using System.Net.Sockets;
@@ -31,25 +32,37 @@ namespace MathTool.Tests
             HttpListener l = new HttpListener();
             l.Prefixes.Add(url);
             l.Start();
+            Func<Task<string>> receive = () => Task.Run(() =>
+            {
+                HttpListenerContext c = l.GetContext();
+                string body = new StreamReader(c.Request.InputStream).ReadToEnd();
+                byte[] reply = Encoding.ASCII.GetBytes("ok");
+                c.Response.OutputStream.Write(reply, 0, reply.Length);
+                c.Response.Close();
+                return body;
+            });
             try
             {
-                Task<string> got = Task.Run(() =>
-                {
-                    HttpListenerContext c = l.GetContext();
-                    string body = new StreamReader(c.Request.InputStream).ReadToEnd();
-                    byte[] reply = Encoding.ASCII.GetBytes("ok");
-                    c.Response.OutputStream.Write(reply, 0, reply.Length);
-                    c.Response.Close();
-                    return body;
-                });
+                Task<string> got = receive();
                 Assert.True(nt.SendData(url));
                 Assert.Equal("DoType=Math&Calc=3", await got);
                 Assert.Equal("ok", nt.Value);
+                // Once sent, the next form holds only its own fields, their values form-encoded.
+                nt.Parm("Help", "1 & 2=3+4");
+                got = receive();
+                Assert.True(nt.SendData(url));
+                Assert.Equal("Help=1+%26+2%3d3%2b4", await got);
             }
             finally
             {
                 l.Close();
             }
+        }
+
+        [Fact]
+        public void ServerThatCannotBePingedIsNotConnected()
+        {
+            Assert.False(new Net().IsConnect("nohost.invalid"));
         }
     }
 }

@@ -4,16 +4,20 @@ using System.Text;
 using System.Net; 
 using System.IO;
 using System.Diagnostics;
+using System.Web;
 
 namespace LibNet
 {
     public class Net
     {
         StringBuilder parm = new StringBuilder();
-        // The fields as Parm added them, kept apart from parm, so that every SendData sends them.
+        // The fields as Parm added them, kept apart from parm, so that each SendData sends them
+        // again until one succeeds.
         StringBuilder fields = new StringBuilder();
         public void Parm(string ParmName, string ParmValue)
         {
+            // The value is form-encoded in the body's GB2312, so "&", "=", "+" and spaces stay in it.
+            ParmValue = HttpUtility.UrlEncode(ParmValue, Encoding.GetEncoding("GB2312"));
             parm.Append(ParmName + "=" + ParmValue + "&");
             fields.Append(ParmName + "=" + ParmValue + "&");
         }
@@ -54,6 +58,8 @@ namespace LibNet
                 parm.Append(reader.ReadToEnd());
                 response.Close();
                 reader.Close();
+                // Sent: the next Parm starts a new form.
+                fields.Remove(0, fields.Length);
                 return true;
             }
             catch (Exception Msg) 
@@ -87,12 +93,15 @@ namespace LibNet
                 p.StartInfo.CreateNoWindow = true;
                 p.Start();
                 string temp = p.StandardOutput.ReadToEnd();
+                p.Close();
                 // Only a report containing "(0%", meaning zero packet loss, counts as connected.
                 if (temp.IndexOf("(0%") == -1)
                     return false;
             }
             catch
             {
+                // ping could not run or be read: not known to be connected.
+                return false;
             }
             return true;
         }
