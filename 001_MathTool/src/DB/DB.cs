@@ -99,14 +99,14 @@ namespace DB
 		}
 		public int Execute()
 		{
-			// A failed statement also returns 0, the same as one that changed no rows.
+			// A failed statement returns -1, apart from 0 for one that changed no rows.
 			int count = 0;
 			conn.Open();
 			try
 			{
 				count = cmd.ExecuteNonQuery();
 			}
-			catch{}
+			catch{count = -1;}
 			if(conn.State != ConnectionState.Closed)conn.Close();
 			return count;
 		}

@@ -86,9 +86,9 @@ namespace Matrix {
 		/// <returns></returns>
 		public double Odd(double[] DD){
 			double N_ = 0.0;
-			// Temp%2 adds 1 per odd positive integer, but −1 for negative odd values and a
-			// fraction for non-integers.
-			foreach(double Temp in DD){N_ += Temp%2;}
+			// Math.Abs(Temp%2) adds 1 per odd integer, negative ones too, and a fraction for
+			// non-integers.
+			foreach(double Temp in DD){N_ += Math.Abs(Temp%2);}
 			return N_;
 		}
 		
@@ -452,9 +452,8 @@ namespace Matrix {
 			Dictionary<double, double> Dr = new Dictionary<double,double>();
 			double[] DA = Distinct(DD);
 			Array.Sort(DA);
-			for(int i=0;i<DA.Length-1;i++){
-				// j starts at i, so each value is also doubled. The outer bound stops before the
-				// last value, so the largest value is never added to itself.
+			for(int i=0;i<DA.Length;i++){
+				// j starts at i, so each value is also added to itself.
 				for(int j=i;j<DA.Length;j++){
 					double VN = DA[j]+DA[i];
 					if(!Dr.ContainsKey(VN))Dr.Add(VN,0d);
@@ -474,7 +473,7 @@ namespace Matrix {
 			Dictionary<double, double> Dr = new Dictionary<double,double>();
 			double[] DA = Distinct(DD);
 			Array.Sort(DA);
-			for(int i=0;i<DA.Length-1;i++){
+			for(int i=0;i<DA.Length;i++){
 				for(int j=i;j<DA.Length;j++){
 					double VN = DA[j]+DA[i];
 					// Only sums no larger than Demarc are kept.
@@ -578,10 +577,10 @@ namespace Matrix {
 		public double[] Distinct(double[] DD){
 			Dictionary<double, double> Dr = new Dictionary<double,double>();double VN;
 			foreach(double Tm in DD){VN= Tm;if(!Dr.ContainsKey(VN))Dr.Add(VN,0d);}
-			// When there are no duplicates, the same array instance is returned, not a copy, so
-			// callers that sort or reverse it in place change the input.
+			// When there are no duplicates, a copy is returned, so callers that sort it in place
+			// leave the input as it was.
 			if(DD.Length==Dr.Count){
-				return DD;
+				return (double[])DD.Clone();
 			}else{
 				return ToArray(Dr, 0);
 			}
@@ -595,10 +594,11 @@ namespace Matrix {
 		/// <returns></returns>
 		public double[] Distinct(double[] DD, double Demarc){
 			// Clustering needs at least three distinct neighbours to compare two gaps. Shorter
-			// input is returned as it stands.
+			// input is returned as it stands, and fewer distinct values come back sorted.
 			if(DD.Length>2){
 				Dictionary<double, double> Dr = new Dictionary<double, double>();
 				DD = Sort(Distinct(DD));// Rise SortType=0
+				if(DD.Length<3)return DD;
 				// D1 is the gap to the left of DD[i] and D2 the gap to its right. A value joins
 				// the running group while its left gap is no wider than its right gap and no wider
 				// than Demarc. Otherwise the group so far is closed as its mean.
@@ -621,7 +621,8 @@ namespace Matrix {
 					D1 = D2;
 				}
 				// The last element is never visited by the loop, so it is folded into the open
-				// group here. When N is 0, that element is not added.
+				// group here. N first takes the loop's step for it, so it counts the group.
+				N++;
 				if(N>0){
 					Val += DD[DD.Length-1];
 					N++;
@@ -816,8 +817,8 @@ namespace Matrix {
 		public double[,] ToCol(double[] DD, int Col){
 			double Ce = DD.Length/(double)Col;
 			// The row count is rounded up, so 7 values in 3 columns give 3 rows with the last two
-			// cells left 0. Convert.ToInt16 limits the result to 32767.
-			int Row = Convert.ToInt16(Math.Ceiling(Ce));
+			// cells left 0.
+			int Row = Convert.ToInt32(Math.Ceiling(Ce));
 			double[,] Da = new double[Row,Col];
 			int R = 0;int C = 0;
 			foreach(double Tm in DD){
@@ -840,7 +841,7 @@ namespace Matrix {
 			double Ce = DD.Length/(double)Row;
 			// The column count is rounded up, so short input leaves trailing cells at 0. The rows
 			// are filled in order, one row at a time.
-			int Col = Convert.ToInt16(Math.Ceiling(Ce));
+			int Col = Convert.ToInt32(Math.Ceiling(Ce));
 			double[,] Da = new double[Row,Col];
 			int R = 0;int C = 0;
 			foreach(double Tm in DD){

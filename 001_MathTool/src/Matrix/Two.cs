@@ -253,11 +253,15 @@ namespace Matrix
                     }
                 }
             }
-            // Forward elimination without pivoting. It divides by DD[k,k], which the pass above
-            // made nonzero only before elimination began. A pivot that becomes 0 during
-            // elimination yields Infinity or NaN in later rows.
+            // Forward elimination without pivoting. It divides by DD[k,k]; a pivot that becomes 0
+            // during elimination is fixed the same way from a lower row, which leaves the columns
+            // before k at 0. If no lower row has a nonzero there, nothing below is divided.
             for (k = 0; k < C; k++)
             {
+                for (j = k + 1; j <= C && DD[k, k] == 0; j++)
+                    if (DD[j, k] != 0)
+                        for (i = k; i <= C; i++)
+                            DD[k, i] += DD[j, i];
                 for (i = k + 1; i <= C; i++)
                 {
                     if (DD[i, k] != 0)
@@ -1189,9 +1193,9 @@ namespace Matrix
             foreach (double d in DD)
             {
                 dX = (double)d;
-                // Adds the remainder mod 2 rather than counting. An odd negative adds -1, and a
-                // non-integer adds its fractional remainder. For example, 3.5 adds 1.5.
-                Di += dX % 2;
+                // Adds the size of the remainder mod 2 rather than counting. An odd negative adds 1,
+                // and a non-integer adds its fractional remainder. For example, 3.5 adds 1.5.
+                Di += Math.Abs(dX % 2);
             }
             return Di;
         }
@@ -1209,7 +1213,7 @@ namespace Matrix
 
             for (int i = 0; i <= j; i++)
             {
-                Di += DD[iRow, i] % 2;
+                Di += Math.Abs(DD[iRow, i] % 2);
             }
             return Di;
         }
@@ -1227,7 +1231,7 @@ namespace Matrix
 
             for (int i = 0; i <= j; i++)
             {
-                Di += DD[i, iCol] % 2;
+                Di += Math.Abs(DD[i, iCol] % 2);
             }
             return Di;
         }
