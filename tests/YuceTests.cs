@@ -82,6 +82,30 @@ namespace MathTool.Tests
         }
 
         [Fact]
+        public void SevenCountsEachCombinationOnce()
+        {
+            // In 1..7 each value is its position plus one, so every combination of four added and
+            // three subtracted values lands in one bin per position.
+            string s = Comm("1 2 3 4 5 6 7", "chk7");
+            Assert.StartsWith("七元可公度预测结果\r\n预测序号：8 ", s);
+            Assert.Contains("\r\n可公度数：217       200       190 ", s);
+            Field<CheckBox>("chkValue").Checked = true;
+            s = Comm("1 2 3 4 5 6 7", "chk7");
+            Assert.StartsWith("七元可公度数值统计\r\n数值：1           可公度数：206\r\n", s);
+            Assert.Contains("数值：7           可公度数：206\r\n", s);
+        }
+
+        [Fact]
+        public void EqualCountsOrValuesAreDrawn()
+        {
+            // Every position of 0 1 has one combination.
+            Assert.StartsWith("二元可公度预测结果\r\n预测序号：3 ", Comm("0 1", "chk2"));
+            Assert.Equal("", Field<ToolStripStatusLabel>("statusLabel").Text);
+            RunMovingAverage("5 5 5 5 5 5");
+            Assert.Equal("", Field<ToolStripStatusLabel>("statusLabel").Text);
+        }
+
+        [Fact]
         public void SevenWithTooFewDataGivesItsMessage()
         {
             Field<TextBox>("txtData").Text = "1 2 3 4 5";
@@ -137,6 +161,31 @@ namespace MathTool.Tests
             // DrawImg spaces the 9 points (w - 60) / 9 apart from x = 30.
             int x = Convert.ToInt32(30 + 7 * (Field<PictureBox>("Pic").Width - 60d) / 9);
             Assert.Equal("第8点  原始数据(8个数据)：15  两项移动平均(ydpj)：14", Point(x));
+        }
+
+        /// <summary>
+        /// Whether the chart has a pixel of series' colour in column x above the labels.
+        /// </summary>
+        bool Drawn(DataImg series, int x)
+        {
+            Bitmap bmp = (Bitmap)Field<PictureBox>("Pic").Image;
+            for (int y = 0; y < bmp.Height - 30; y++)
+                if (bmp.GetPixel(x, y).ToArgb() == series.color.ToArgb()) return true;
+            return false;
+        }
+
+        [Fact]
+        public void ArrowUpNarrowsTheChartAtBothEnds()
+        {
+            RunMovingAverage("1 2 3 4 5 6 7 8 9 10 11 12");
+            DataImg model = Field<DataImg[]>("series")[1];
+            // The 13 points lie (w - 60) / 13 apart from x = 30; the last is the forecast.
+            double wx = (Field<PictureBox>("Pic").Width - 60d) / 13;
+            Assert.True(Drawn(model, Convert.ToInt32(30 + 12 * wx)));
+            Invoke("ProcessCmdKey", new Message(), Keys.Up);
+            // Points 2 to 12 are drawn from x = 30.
+            Assert.True(Drawn(model, Convert.ToInt32(30 + 10 * wx)));
+            Assert.False(Drawn(model, Convert.ToInt32(30 + 11 * wx)));
         }
 
         [Fact]

@@ -137,7 +137,7 @@ namespace MathTool
 					for (int z = l; z < total; z++) {
 						int T1=T+z;
 						double V1=V+data[z];
-						for (int j = l; j < total; j++) {
+						for (int j = z; j < total; j++) {
 							int T2=T1+j;
 							double V2=V1+data[j];
 							for (int t = 0; t < total; t++) {
@@ -334,7 +334,7 @@ namespace MathTool
 					double V=data[i]+data[l];
 					for (int z = l; z < total; z++) {
 						double V1=V+data[z];
-						for (int j = l; j < total; j++) {
+						for (int j = z; j < total; j++) {
 							double V2=V1+data[j];
 							for (int t = 0; t < total; t++) {
 								if(t!=i && t!=l && t!=z && t!=j)

@@ -70,8 +70,9 @@ namespace MathTool
 		private double a=0,b=0;//绘图缩放比，原心i位置
 		/// <summary>
 		/// b - y*a maps max to 0 and min to 2, and the result is multiplied by half the plot
-		/// height. Example: min 0, max 10 gives a=0.2, b=2, and y=5 maps to 1 (the middle). DD must
-		/// be non-empty with max != min; otherwise the indexing throws or a and b become infinite.
+		/// height. Example: min 0, max 10 gives a=0.2, b=2, and y=5 maps to 1 (the middle). When
+		/// max equals min, a is 0 and b is 1, so every y maps to the middle. DD must be non-empty;
+		/// otherwise the indexing throws.
 		/// </summary>
 		private void Max(double[] DD){//计算比例，原心位置
 			double[] D=(double[])DD.Clone();
@@ -82,8 +83,8 @@ namespace MathTool
 			diff=(D[Count]-D[0])*1.0/(Grid-1);
 			max=D[Count];
 			min=D[0];
-			a = 2 / (D[Count] - D[0]);
-			b = Convert.ToDouble(D[Count] + D[0]) / Convert.ToDouble(D[Count] - D[0]) + 1;
+			a = D[Count] == D[0] ? 0 : 2 / (D[Count] - D[0]);
+			b = D[Count] == D[0] ? 1 : Convert.ToDouble(D[Count] + D[0]) / Convert.ToDouble(D[Count] - D[0]) + 1;
 		}
 		private void Max(int[] DD){
 			int[] D=(int[])DD.Clone();
@@ -92,8 +93,8 @@ namespace MathTool
 			max=D[Count];
 			min=D[0];
 			diff=(D[Count]-D[0])*1.0/(Grid-1);
-			a = 2.0 / (D[Count] - D[0]);
-			b = Convert.ToDouble(D[Count] + D[0]) / Convert.ToDouble(D[Count] - D[0]) + 1;
+			a = D[Count] == D[0] ? 0 : 2.0 / (D[Count] - D[0]);
+			b = D[Count] == D[0] ? 1 : Convert.ToDouble(D[Count] + D[0]) / Convert.ToDouble(D[Count] - D[0]) + 1;
 		}
 		#endregion 数据规范，绘图缩放 	
 		
@@ -378,7 +379,7 @@ namespace MathTool
 							s[1]+=this.DateToString(item.X[i2]).PadRight(x,' ');
 							s[2]+=item.Y[i2].ToString().PadRight(x,' ');
 						}else{
-							this.g.FillEllipse(brush,l-3,h-3,6,6);
+							this.g.FillEllipse(brush,l-3,h-3,8,8);
 						}
 						
 						left1 += cou;
@@ -410,18 +411,20 @@ namespace MathTool
 				double cou = (this.w - 100) * 1.0 / col;//计算每个X数据之间的间隔
 				double left1=this.left;
 				g.DrawString(this.DateToString(rowin[0]), new Font("",12), this.brush, Convert.ToInt16(left1), this.h);
-				g.DrawString(this.DateToString(rowin[col/4]), new Font("",12), this.brush, Convert.ToInt16(col/4.0 * cou), this.h);
-				g.DrawString(this.DateToString(rowin[col/2]), new Font("",12), this.brush, Convert.ToInt16(col/2.0 * cou), this.h);
-				g.DrawString(this.DateToString(rowin[col/4*3]), new Font("",12), this.brush, Convert.ToInt16(col/4.0*3 * cou), this.h);
+				g.DrawString(this.DateToString(rowin[col/4]), new Font("",12), this.brush, Convert.ToInt16(col/4 * cou), this.h);
+				g.DrawString(this.DateToString(rowin[col/2]), new Font("",12), this.brush, Convert.ToInt16(col/2 * cou), this.h);
+				g.DrawString(this.DateToString(rowin[col*3/4]), new Font("",12), this.brush, Convert.ToInt16(col*3/4 * cou), this.h);
 				g.DrawString(this.DateToString(rowin[col]), new Font("",12), this.brush, Convert.ToInt16(col * cou), this.h);
 			}
 		}
 		
 		/// <summary>
-		/// Creates a new brush on every call; the pen is recoloured in place.
+		/// Creates a new brush on every call and disposes the old one; the pen is recoloured in
+		/// place.
 		/// </summary>
 		private void setColor(System.Drawing.Color color){
 			this.pen.Color = color;
+			this.brush.Dispose();
 			this.brush = new System.Drawing.SolidBrush(color);
 		}
 		

@@ -123,14 +123,14 @@ namespace MathTool
                 data.Add(index, dt);
             }
           
-            // Adding a series resets the end to its full length; the start is kept, so it must lie
-            // inside the new series.
-            end = dt.Value.Count;
+            // Adding a series widens the end to its full length; the start is kept. Its range
+            // covers all its points, since scrolling does not rescale.
+            end = Math.Max(end, dt.Value.Count);
 
-            double minValue = dt.Value[start];
-            double maxValue = dt.Value[start];
+            double minValue = dt.Value[0];
+            double maxValue = dt.Value[0];
 
-            for (int i = start; i < end; i++)
+            for (int i = 0; i < dt.Value.Count; i++)
             {
                 double d = dt.Value[i];
                 // Here minValue ends up as the largest value and maxValue as the smallest, which
@@ -269,16 +269,18 @@ namespace MathTool
             //绘制网格
             DrawGrid();
 
-            //绘制函数
+            //绘制函数: each series up to the end of the view or its own length
+            int e = end;
             foreach (DataImg d in data.Values)
             {
-                if (d.Show)
+                if (d.Show && start < d.Value.Count)
                 {
                     dt = d;
-                    end =d.Value.Count;
+                    end = Math.Min(e, d.Value.Count);
                     Draw();
                 }
             }
+            end = e;
         }
 
         /// <summary>
@@ -363,10 +365,10 @@ namespace MathTool
             {
                 case 0:
               
-                     // Maps max to y 0 and min to 2*hy, the full height; equal max and min divide
-                     // by zero.
-                     rat = 2 / (max-min);
-                    cen = 1 + (max + min) / (max - min);
+                     // Maps max to y 0 and min to 2*hy, the full height; equal max and min map
+                     // every value to hy.
+                     rat = max == min ? 0 : 2 / (max-min);
+                    cen = max == min ? 1 : 1 + (max + min) / (max - min);
                     int x1 = Convert.ToInt16(x);
                     int y1;
                 
@@ -423,8 +425,8 @@ namespace MathTool
                 case 1:
                     double hm = (h-30) / 2;
                  
-                    rat = 2 / (max- min);
-                    cen = 1 + (max + min) / (max - min);
+                    rat = max == min ? 0 : 2 / (max- min);
+                    cen = max == min ? 1 : 1 + (max + min) / (max - min);
                     x1 = Convert.ToInt16(x);
                     y1 = Convert.ToInt16((cen - dt.Value[start] * rat) * hm)+40;
                     g.DrawString((start + 1).ToString(), new Font("", 12), brush, x1, h);
@@ -484,7 +486,9 @@ namespace MathTool
         private void setColor(Color color)
         {
             pen.Color = color;
-            // A new brush is made for each colour; the pen is reused and only recoloured.
+            // A new brush is made for each colour and the old one disposed; the pen is reused and
+            // only recoloured.
+            brush.Dispose();
             brush = new SolidBrush(color);
         }
     }

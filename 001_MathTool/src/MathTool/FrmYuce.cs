@@ -251,7 +251,7 @@ namespace MathTool {
 					if (mode == 1) ci.Draw(g, bmp.Width, bmp.Height, count);
 					else di.Draw(g, bmp.Width, bmp.Height);
 				} catch {
-					// CommImg and DrawImg cannot scale data whose values or counts are all equal.
+					// CommImg cannot draw a method that found fewer than two points.
 					statusLabel.Text = "数据无法绘图";
 				}
 			}

@@ -472,7 +472,7 @@ namespace MathTool
                 }
             }
 
-            return result;
+            return result.TrimEnd(chs.ToCharArray());
         }
         /// <summary>
         /// 显示购买提示信息
