@@ -1,6 +1,8 @@
 using System;
+using System.ComponentModel;
 using System.Drawing;
 using System.Linq;
+using System.Reflection;
 using System.Windows.Forms;
 using Xunit;
 
@@ -120,6 +122,28 @@ namespace MathTool.Tests
             Handler("buttonFuncNew_Click");
             Assert.Equal("正弦函数", Title("listViewFunc", "7"));
             Assert.Equal("用户函数g", Title("listViewFunc", f));
+        }
+
+        [Fact]
+        public void RefreshedListsRunEachHandlerOnce()
+        {
+            // Switching tabs and saving refresh the lists again and again.
+            foreach (string show in new[] { "showfunclist", "showoplist", "showconstlist" })
+                for (int i = 0; i < 3; i++) Invoke(show);
+            Assert.Equal(1, Handlers("listViewFunc", typeof(ListView), "SelectedIndexChangedEvent"));
+            Assert.Equal(1, Handlers("listViewFunc", typeof(Control), "DoubleClickEvent"));
+            Assert.Equal(1, Handlers("listViewOp", typeof(ListView), "SelectedIndexChangedEvent"));
+            Assert.Equal(1, Handlers("listViewConst", typeof(ListView), "SelectedIndexChangedEvent"));
+        }
+
+        /// <summary>
+        /// How many handlers list runs for the event that Mono keys with owner's static field key.
+        /// </summary>
+        int Handlers(string list, Type owner, string key)
+        {
+            object k = owner.GetField(key, BindingFlags.NonPublic | BindingFlags.Static).GetValue(null);
+            EventHandlerList events = (EventHandlerList)typeof(Component).GetProperty("Events", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(Field<ListView>(list));
+            return events[k].GetInvocationList().Length;
         }
 
         /// <summary>

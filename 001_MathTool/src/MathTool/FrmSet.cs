@@ -430,7 +430,10 @@ namespace MathTool
             this.listViewFunc.Columns.Add("函数类型", 80);
             this.listViewFunc.Columns.Add("函数定义", 350);
             this.listViewFunc.Columns.Add("编写用户", 100);
+            // Each refresh subscribes again, so the previous subscription is dropped first.
+            this.listViewFunc.SelectedIndexChanged -= new EventHandler(listViewFunc_SelectedIndexChanged);
             this.listViewFunc.SelectedIndexChanged += new EventHandler(listViewFunc_SelectedIndexChanged);
+            this.listViewFunc.DoubleClick -= new EventHandler(listViewFunc_DoubleClick);
             this.listViewFunc.DoubleClick += new EventHandler(listViewFunc_DoubleClick);
             // Rows come in descending type order: forecast models, then user functions, then
             // system functions. Items[i] matches Row[i] because the list starts empty.
@@ -465,6 +468,7 @@ namespace MathTool
             this.listViewConst.Columns.Add("常数名称", 100);
             this.listViewConst.Columns.Add("调用符号", 80);
             this.listViewConst.Columns.Add("常数数值", 300);
+            this.listViewConst.SelectedIndexChanged -= new EventHandler(listViewConst_SelectedIndexChanged);
             this.listViewConst.SelectedIndexChanged += new EventHandler(listViewConst_SelectedIndexChanged);
             // The highest id is listed first.
             Db.Cmd("select id,title,constname,constvalue from const order by id desc");
@@ -496,6 +500,7 @@ namespace MathTool
             this.listViewOp.Columns.Add("运算符名称", 100);
             this.listViewOp.Columns.Add("使用符号", 80);
             this.listViewOp.Columns.Add("运算符说明", 400);
+            this.listViewOp.SelectedIndexChanged -= new EventHandler(listViewOp_SelectedIndexChanged);
             this.listViewOp.SelectedIndexChanged += new EventHandler(listViewOp_SelectedIndexChanged);
             // Operators are ordered by sort, highest first.
             Db.Cmd("select id,title,operation,exp from operation order by sort desc");
