@@ -174,6 +174,7 @@ namespace MathTool
 				catch
 				{}
 				Thread t=new Thread(new ThreadStart(this.SendUseInfo));
+				t.IsBackground=true;
 				t.Start();
 			}
 		}
@@ -203,8 +204,7 @@ namespace MathTool
 					nt.Parm("Help",Convert.ToString(DT.Rows[0][4]));					
 					int n1=0;
 					// Retries up to 10 times, waiting 10 s, 20 s, … 100 s (at most 550 s in
-					// total). This is a foreground thread, so it keeps the process alive until it
-					// finishes.
+					// total). This is a background thread, so closing the program ends it.
 					while (n1<10 && nt.SendData(@"http://down.example/softdown/")==false)
 					{
 						n1++;
