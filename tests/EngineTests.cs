@@ -132,6 +132,32 @@ namespace MathTool.Tests
             s = "1+zz";
             Assert.True(calc.Calculation(ref s) < 0);
             Assert.Contains("zz", s);
+            // A failing bracket operator, a failing |...| and a missing | give their own message.
+            s = "(2[+])";
+            Assert.True(calc.Calculation(ref s) < 0);
+            Assert.Contains("[+]", s);
+            s = "|1+|";
+            Assert.True(calc.Calculation(ref s) < 0);
+            Assert.Contains("加法运算符", s);
+            s = "|1-3";
+            Assert.True(calc.Calculation(ref s) < 0);
+            Assert.Contains("缺少结束符 |", s);
+        }
+
+        [Fact]
+        public void CountingFunctionsTakeZero()
+        {
+            Assert.Equal("1", Run("c(5,0)"));
+            Assert.Equal("1", Run("a(5,0)"));
+        }
+
+        [Fact]
+        public void BracketOperatorsOnTheirOwnOperands()
+        {
+            Assert.Equal("0", Run("3[=]4"));
+            // Variance and standard deviation keep the key of their sequence, so + can take them.
+            Assert.Equal("6", Run("(4,6,8)[~^]+2"));
+            Assert.Equal("4", Run("(4,6,8)[~~]+2"));
         }
     }
 }

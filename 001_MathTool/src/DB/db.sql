@@ -133,7 +133,7 @@ INSERT INTO Operation(title,Operation,exp,use,txt,sort) VALUES('唯一元素','[
 INSERT INTO Operation(title,Operation,exp,use,txt,sort) VALUES('中位数','[|]','去重排序后的中位数','(1,2,2,3)[|]=2；(1,2,3,4)[|]=2.5','',420);
 INSERT INTO Operation(title,Operation,exp,use,txt,sort) VALUES('最大值与大于筛选','[>]','单独用求最大值；A[>]b取A中大于b的元素','(3,9,2)[>]=9；(3,9,2)[>]2=3,9','两个数时取较大者。',410);
 INSERT INTO Operation(title,Operation,exp,use,txt,sort) VALUES('最小值与小于筛选','[<]','单独用求最小值；A[<]b取A中小于b的元素','(3,9,2)[<]=2；(3,9,2)[<]5=3,2','两个数时取较小者。',400);
-INSERT INTO Operation(title,Operation,exp,use,txt,sort) VALUES('等于筛选','[=]','A[=]b取A中等于b的元素','(1,2,2,3)[=]2=2,2','两个数比较时结果为1。',390);
+INSERT INTO Operation(title,Operation,exp,use,txt,sort) VALUES('等于筛选','[=]','A[=]b取A中等于b的元素','(1,2,2,3)[=]2=2,2','两个数比较时相等为1，不等为0。',390);
 INSERT INTO Operation(title,Operation,exp,use,txt,sort) VALUES('大于等于筛选','[>=]','A[>=]b取A中大于等于b的元素，也可写[=>]','(1,2,3)[>=]2=2,3','两个数时取较大者。',380);
 INSERT INTO Operation(title,Operation,exp,use,txt,sort) VALUES('小于等于筛选','[<=]','A[<=]b取A中小于等于b的元素，也可写[=<]','(1,2,3)[<=]2=1,2','两个数时取较小者。',370);
 INSERT INTO Operation(title,Operation,exp,use,txt,sort) VALUES('不等于筛选','[!=]','A[!=]b取A中不等于b的元素','(1,2,3)[!=]2=1,3','',360);

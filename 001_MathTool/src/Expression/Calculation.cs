@@ -112,9 +112,9 @@ namespace Expression
                         }
                         double min = Math.Min(this.a0, this.b0);
                         double max = Math.Max(this.a0, this.b0);
-                        c = max;
+                        c = min == 0 ? 1 : max;
                         // The loop runs min-1 times after starting at max, so exactly min factors
-                        // are taken.
+                        // are taken; min 0 takes none and gives 1.
                         for (int i = 1; i < min; i++)
                         {
                             c *= max - i;
@@ -141,7 +141,7 @@ namespace Expression
                             m = Math.Max(this.a2[0,0], this.a2[1,0]);
                             k = Math.Min(this.a2[0,0], this.a2[1,0]);
                         }
-                        if (m == k)
+                        if (m == k || k == 0)
                         {
                             c = 1;
                         }
@@ -1320,17 +1320,21 @@ namespace Expression
 					// Matrixdo rewrites sj to the exact operand-and-operator text that its result
 					// replaces.
 					int op = this.Matrixdo(i, j, ref sj);
-					// A negative key from Matrixdo returns true without changing s, so the caller
-					// reads s as it stands.
-					if (op < 0) return true;
+					// A negative key from Matrixdo is a failure; its message is already in err.
+					if (op < 0) return false;
 					s = s.Replace(sj, op.ToString());
 				}
 				else
 				{
+					if (j >= len)
+					{
+						err = "错误！缺少结束符 | ";
+						return false;
+					}
 					string sj = sb.ToString();
 					// The text between the bars is fully reduced first, so it becomes a single key
 					// before Abs is applied.
-					if (!this.power(ref sj)) return true;
+					if (!this.power(ref sj)) return false;
 					int op = Convert.ToInt32(sj);
 					op = this.Abs(op);
 					string sj1 = s.Substring(i, j - i + 1);
@@ -4038,8 +4042,8 @@ namespace Expression
 					n2=this.Data.Value(d,out b0,out b1,out b2);
 					if ( n1==0 && n2==0)
 					{
-						// Two scalars compared with [=] always yield 1, whatever their values.
-						v = Data.Value(c,1d);
+						// Two scalars compared with [=] yield 1 when equal and 0 otherwise.
+						v = Data.Value(c,a0 == b0 ? 1d : 0d);
 					}
 					else if ( n1==0 && n2==1)
 					{
@@ -4378,14 +4382,18 @@ namespace Expression
 						err="错误！运算符 [*~] 附近有语法错误";
 					}
 					break;
-				// x is left at 0 unless sqv succeeds. The result is stored under c, which this
-				// case never assigns, so c stays at 0.
+				// x is left at 0 unless sqv succeeds. The result is stored under c, the key of the
+				// operand before the operator, or after it when none stands before.
 				case "~^":	//加求方差
 					x=0;
+					c=this.geta(i,s);
+					if (c<0) c=this.getb(j,s);
 					if( this.sqv(i,j,ref s,si,ref x) ) v=Data.Value(c,x);
 					break;
 				case "~~":	//加求标准差
 					double sx=0;
+					c=this.geta(i,s);
+					if (c<0) c=this.getb(j,s);
 					if( this.sqv(i,j,ref s,si,ref sx) ) v=Data.Value(c,Math.Pow(sx,0.5));
 					break;
 				case "`":	//连加
@@ -5801,7 +5809,7 @@ namespace Expression
 							v=Data.Value(c,((One)M).AddCol(a1,new double[1]{b1[p]}));
 							s=c.ToString()+"["+si+"]"+d.ToString();
 						}
-						if (n1==1 && n2==2)
+						else if (n1==1 && n2==2)
 						{
 							v=Data.Value(c,((One)M).AddCol(a1,M.Sequence(M.Col(b2,p))));
 							s=c.ToString()+"["+si+"]"+d.ToString();
@@ -5811,7 +5819,7 @@ namespace Expression
 							v=Data.Value(c,new double[2]{a0,b1[p]});
 							s=c.ToString()+"["+si+"]"+d.ToString();
 						}
-						if (n1==0 && n2==2)
+						else if (n1==0 && n2==2)
 						{
 							v=Data.Value(c,((One)M).AddCol(new double[1]{a0},M.Sequence(M.Col(b2,p))));
 							s=c.ToString()+"["+si+"]"+d.ToString();
