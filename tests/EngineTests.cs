@@ -158,6 +158,8 @@ namespace MathTool.Tests
             // Variance and standard deviation keep the key of their sequence, so + can take them.
             Assert.Equal("6", Run("(4,6,8)[~^]+2"));
             Assert.Equal("4", Run("(4,6,8)[~~]+2"));
+            // Written before its operand, an operator stores the result under that operand's key.
+            Assert.Equal("2.5", Run("[~](1,2,3,4)"));
         }
     }
 }

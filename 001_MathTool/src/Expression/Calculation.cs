@@ -3536,7 +3536,7 @@ namespace Expression
 					}
 					else if (n1 < 0 && n2 == 1)
 					{
-						v = Data.Value(c, M.Distinct(b1));
+						v = Data.Value(d, M.Distinct(b1));
 						s = "["+si+"]" + d.ToString();
 					}
 					else if (n1 == 2 && n2 < 0)
@@ -3546,7 +3546,7 @@ namespace Expression
 					}
 					else if (n1 < 0 && n2 == 2)
 					{
-						v = Data.Value(c, M.Distinct(M.Sequence(b2)));
+						v = Data.Value(d, M.Distinct(M.Sequence(b2)));
 						s = "["+si+"]" + d.ToString();
 					}
 					else
@@ -3886,13 +3886,13 @@ namespace Expression
 						else if (n2== 1)	
 						{
 							Array.Sort(b1);
-							v=Data.Value(c,b1[b1.Length - 1]);
+							v=Data.Value(d,b1[b1.Length - 1]);
 						}
 						else if (n2== 2)	
 						{
 							b1=M.Sequence(b2);
 							Array.Sort(b1);
-							v=Data.Value(c,b1[b1.Length - 1]);
+							v=Data.Value(d,b1[b1.Length - 1]);
 						}
 						else 
 						{
@@ -3978,13 +3978,13 @@ namespace Expression
 						else if (n2== 1)	
 						{
 							Array.Sort(b1);
-							v=Data.Value(c,b1[0]);
+							v=Data.Value(d,b1[0]);
 						}
 						else if (n2== 2)	
 						{
 							b1=M.Sequence(b2);
 							Array.Sort(b1);
-							v=Data.Value(c,b1[0]);
+							v=Data.Value(d,b1[0]);
 						}
 						else 
 						{
@@ -4253,11 +4253,11 @@ namespace Expression
 						if (n2== 0) v=d;
 						else if (n2== 1)
 						{
-							v = Data.Value(c,((One)M).Sum(b1) / b1.Length);
+							v = Data.Value(d,((One)M).Sum(b1) / b1.Length);
 						}
 						else if (n2== 2)
 						{
-							v = Data.Value(c,M.Sum(b2) / b2.Length);
+							v = Data.Value(d,M.Sum(b2) / b2.Length);
 						}
 						else 
 						{
@@ -4314,7 +4314,7 @@ namespace Expression
 								x=xi;
 								b0+=1 / x;
 							}
-							v = Data.Value(c,b1.Length / b0);
+							v = Data.Value(d,b1.Length / b0);
 						}
 						else if (n2== 2)	
 						{
@@ -4323,7 +4323,7 @@ namespace Expression
 								x=xi;
 								b0+=1 / x;
 							}
-							v = Data.Value(c,b2.Length / b0);
+							v = Data.Value(d,b2.Length / b0);
 						}
 						else 
 						{
@@ -4365,11 +4365,11 @@ namespace Expression
 						if (n2== 0) v=d;
 						else if (n2== 1)
 						{
-							v = Data.Value(c, Math.Pow(((One)M).Mul(b1), 1d/b1.Length));
+							v = Data.Value(d, Math.Pow(((One)M).Mul(b1), 1d/b1.Length));
 						}
 						else if (n2== 2)	
 						{
-							v = Data.Value(c, Math.Pow(M.Mul(b2), 1d/b2.Length));
+							v = Data.Value(d, Math.Pow(M.Mul(b2), 1d/b2.Length));
 						}
 						else 
 						{
@@ -4618,8 +4618,8 @@ namespace Expression
 					else if (n1 < 0)
 					{
 						if (n2 == 0) v = d;
-						else if (n2 == 1) v = Data.Value(c, ((One)M).Transpose(b1));
-						else if (n2 ==2) v = Data.Value(c, M.Transpose(b2));
+						else if (n2 == 1) v = Data.Value(d, ((One)M).Transpose(b1));
+						else if (n2 ==2) v = Data.Value(d, M.Transpose(b2));
 						else 
 						{
 							err = "错误！矩阵转置运算符 [t] 附近有语法错误,缺少操作数";
@@ -4930,11 +4930,11 @@ namespace Expression
 						if (n2 == 0) v = d;
 						else if (n2 == 1) 
 						{
-							v = Data.Value(c,((One)M).Reverse(b1));
+							v = Data.Value(d,((One)M).Reverse(b1));
 						}
 						else if (n2 == 2 ) 
 						{
-							v = Data.Value(c,M.Reverse(b2));
+							v = Data.Value(d,M.Reverse(b2));
 						}
 						else 
 						{
@@ -5693,7 +5693,7 @@ namespace Expression
 						}
 						else if (n1<0 && n2==2)
 						{
-							v=Data.Value(c,M.AddRow(b2,M.Row(b2,p)));
+							v=Data.Value(d,M.AddRow(b2,M.Row(b2,p)));
 							s="["+si+"]"+d.ToString();
 						}
 						else if (n1==1 && n2==1)
