@@ -60,6 +60,11 @@ namespace MathTool.Tests
         {
             Assert.Equal("a=2", Run("a=2"));
             Assert.Equal("6", Run("a*3"));
+            // A matrix element index is clamped as a set's is; "=5" names nothing.
+            Run("b=1,2;3,4");
+            Assert.Equal("b=9,2;3,4", Run("b[0,1]=9"));
+            Assert.Equal("b=9,2;3,8", Run("b[3,3]=8"));
+            Assert.Equal("错误!等号左边缺少变量名", Run("=5"));
         }
 
         [Fact]
@@ -69,6 +74,10 @@ namespace MathTool.Tests
             Assert.Equal(-3, calc.Calculation(ref s));
             Assert.Contains("2", s);
             Assert.Contains("-2", s);
+            // tan changes sign across its pole at pi/2, which is no root.
+            s = "tan(x)=0";
+            calc.Calculation(ref s);
+            Assert.DoesNotContain("1.570796", s);
         }
 
         [Fact]
@@ -77,6 +86,10 @@ namespace MathTool.Tests
             Assert.Equal("0.333333", Run("djf(x^2|0,1)"));
             // An integrand that opens with a bracket keeps its whole text.
             Assert.Equal("2.333333", Run("djf((x+1)^2|0,1)"));
+            // A djf inside another, and one inside braces with text after them or without its ')'.
+            Assert.Equal("0.958851", Run("djf(x*sin(djf(x|0,1))|0,2)"));
+            Assert.Equal("-0.414214,2.414214", Run("{x^2=djf(x|0,2)}+1"));
+            Assert.Equal("y=0.5", Run("{y=djf(x|0,1}"));
         }
 
         [Fact]
@@ -101,6 +114,55 @@ namespace MathTool.Tests
             Assert.Equal("2.828427", Run("hyp(f(1),f(1))"));
             Assert.Equal("26", Run("f(max(1,5))"));
             Assert.Equal("3", Run("max(f(1),3)"));
+        }
+
+        void Sub(string name, int id, params string[] lines)
+        {
+            calc.Func.SetFunc(name, id);
+            calc.Func.AddSub(id);
+            calc.Func.SetSub(id, lines);
+        }
+
+        /// <summary>
+        /// "==" as in "if x==0", a condition in brackets, an if nested in a branch that is passed
+        /// over, an assignment after a condition, and conditions that cannot be evaluated.
+        /// </summary>
+        [Fact]
+        public void ScriptIfTakesTheRightBranch()
+        {
+            Sub("fif", 46, "x", "s=0", "if (x>5)", "if x==10", "s=1", "endif", "s=s+10", "else",
+                "if x<0", "s=s+1000", "endif", "s=s+100", "endif", "return s");
+            Assert.Equal("11", Run("fif(10)"));
+            Assert.Equal("10", Run("fif(7)"));
+            Assert.Equal("100", Run("fif(1)"));
+            Sub("fel", 47, "x", "if x>5", "return 1", "elseif zz>1", "return 2", "endif", "return 3");
+            string s = "fel(1)";
+            Assert.Equal(-1, calc.Calculation(ref s));
+            Assert.Contains("elseif zz>1", s);
+            Sub("fbad", 48, "x", "if zz>1", "return 1", "endif", "return 2");
+            s = "fbad(1)";
+            Assert.Equal(-1, calc.Calculation(ref s));
+            Assert.Contains("if zz>1", s);
+        }
+
+        /// <summary>
+        /// The outer body goes on after the inner next with the outer _for, 3,-1,1 counts down, and
+        /// break leaves the loop.
+        /// </summary>
+        [Fact]
+        public void ScriptLoopsRunTheirWholeBody()
+        {
+            Sub("flp", 46, "x", "s=0", "for 1,2", "for 3,-1,1", "s=s+_for", "next", "s=s+100*_for",
+                "next", "for 1,5", "s=s+1000", "break", "s=s+10000", "next", "return s");
+            Assert.Equal("1312", Run("flp(1)"));
+        }
+
+        [Fact]
+        public void ScriptSortDropsRepeats()
+        {
+            Sub("fst", 46, "x", "function _sort x,1,1", "return _sort");
+            Run("v=3,1,3,2");
+            Assert.Equal("3,2,1", Run("fst(v)"));
         }
 
         /// <summary>

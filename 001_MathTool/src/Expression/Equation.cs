@@ -781,9 +781,9 @@ namespace Expression
                 x = System.Math.Round((x1 + x2) * 0.5, 9);
                 double y;
                 err = calc(db, exp, var, x, out y);
-                // The final test compares the signed value with 0.0001, without taking an absolute
-                // value.
-                if (y < 0.0001)
+                // The point is a root only when it evaluates and its value is within 0.0001 of 0; a
+                // pole between two signs ends with a large value.
+                if (err == 0 && System.Math.Abs(y) < 0.0001)
                     return true;
                 return false;
             }
@@ -1317,6 +1317,8 @@ namespace Expression
                                             switch (kind)
                                             {
                                                 case 1://一维数组
+                                                    // A nonzero Distinct drops repeated values.
+                                                    if (scalar != 0) vector = ((Matrix.One)matrix).Distinct(vector);
                                                     db2.Var.Value(cmds, //参数
                                                         ((Matrix.One)matrix).Sort(vector, s3));
                                                     break;
@@ -1458,8 +1460,14 @@ namespace Expression
                                 break;
                             case 0://条件错误查找elseif或else
                                 ifi[h] = elseif(index, ref i, n, db2);
+                                if (ifi[h] < 0)
+                                {
+                                    err = "在行 " + func.Line(index, i) + " 处有错误";
+                                    return -1;
+                                }
                                 break;
                             default:
+                                err = "在行 " + func.Line(index, i) + " 处有错误";
                                 return -1;
                         }
                         break;
@@ -1480,13 +1488,15 @@ namespace Expression
                         forc.Init(parms, i);
                         break;
                     case "break":
-                        i = forc.Break(i);
+                        i = forc.Break(next(index, i, n));
                         break;
                     case "next":
                         i = forc.Next(i);
                         break;
                     #endregion
                     default:
+                        // IsCond points op.Data at its clone, so an assignment is sent back to db2.
+                        op.Data = db2;
                         op.DataTmp = db2;
                         k = op.Calculation(ref parms);
                         if (k == -1)
@@ -1659,9 +1669,10 @@ namespace Expression
             //and和or,or和and
             string s = cmds;
             // The expected token order is value op value op …. The fold has no precedence, so "1
-            // or 0 and 0" is read as ((1 or 0) and 0), which gives 0.
+            // or 0 and 0" is read as ((1 or 0) and 0), which gives 0. A single value, such as the
+            // 1 that "(x>1)" gives, stands as it is.
             string[] ss = s.Split(' ');
-            if (ss.Length < 2) return false;
+            if (ss.Length < 2) return ss[0].Length > 0;
             int k1 = 1;
             string s1 = ss[0];
             while (k1 < ss.Length)
@@ -1688,6 +1699,7 @@ namespace Expression
                     if (fore < cure) value = "1";
                     break;
                 case "=":
+                case "==":
                     if (fore == cure) value = "1";
                     break;
                 case ">=":
@@ -1803,6 +1815,11 @@ namespace Expression
                 {
                     s1 = "";
                 }
+                else
+                {
+                    // The rest, such as "a,1" of "_sort a,1", is left in cmds as the arguments.
+                    cmds = cmds.Substring(k + 1);
+                }
             }
             return s1;
         }
@@ -1811,15 +1828,21 @@ namespace Expression
         {
             // The search starts after the if line. It returns 1 at the first elseif that holds, at
             // else, or at endif, and it leaves line on that statement so execution continues from
-            // there.
+            // there. The lines of an if block nested in a branch are passed over, depth counting
+            // them.
             line++;
+            int depth = 0;
             while (line < Count)
             {
                 string s;
                 string cmd = Cmd(index, line, out s);
                 switch (cmd)
                 {
+                    case "if":
+                        depth++;
+                        break;
                     case "elseif":
+                        if (depth > 0) break;
                         switch(IsCond(db,s))
                         {
                             case 1://条件成立
@@ -1830,8 +1853,14 @@ namespace Expression
                                 return -1;
                         }
                     case "else":
+                        if (depth > 0) break;
                         return 1;
                     case "endif":
+                        if (depth > 0)
+                        {
+                            depth--;
+                            break;
+                        }
                         return 1;
                 }
                 line++;
@@ -1839,17 +1868,45 @@ namespace Expression
             return 1;
         }
         /// <summary>
-        /// Returns the line of the next endif, or Count when there is none, which ends the script
-        /// loop.
+        /// Returns the line of the endif that closes the current if block, passing over nested if
+        /// blocks, or Count when there is none, which ends the script loop.
         /// </summary>
         private int endif(int index, int Line, int Count)
         {
+            int depth = 0;
             while (Line < Count)
             {
                 string s;
                 string cmd = Cmd(index, Line, out s);
-                if (cmd == "endif")
-                    return Line;
+                if (cmd == "if")
+                    depth++;
+                else if (cmd == "endif")
+                {
+                    if (depth == 0) return Line;
+                    depth--;
+                }
+                Line++;
+            }
+            return Count;
+        }
+        /// <summary>
+        /// Returns the line of the next that closes the current loop, passing over nested loops,
+        /// or Count when there is none.
+        /// </summary>
+        private int next(int index, int Line, int Count)
+        {
+            int depth = 0;
+            while (Line < Count)
+            {
+                string s;
+                string cmd = Cmd(index, Line, out s);
+                if (cmd == "for")
+                    depth++;
+                else if (cmd == "next")
+                {
+                    if (depth == 0) return Line;
+                    depth--;
+                }
                 Line++;
             }
             return Count;
@@ -1976,9 +2033,9 @@ namespace Expression
                 ForData.Add(curloop, d);
             }
             /// <summary>
-            /// Advances the innermost loop. A loop that passes its end is removed and its enclosing
-            /// loop is advanced in turn; the return value is the active loop, or 0 when none is
-            /// left.
+            /// Advances the innermost loop. A loop that passes its end, upward or with a negative
+            /// step downward, is removed and 0 is returned, so execution continues after its next;
+            /// otherwise the return value is the active loop, or 0 when none is left.
             /// </summary>
             private int DelLoop()//删除已结束过程
             {
@@ -1986,11 +2043,13 @@ namespace Expression
                 {
                     FORDATA d = ForData[curloop];
                     d.loopcur = d.loopcur + d.loopstep;
-                    if (d.loopcur > d.loopend)
+                    if (d.loopstep < 0 ? d.loopcur < d.loopend : d.loopcur > d.loopend)
                     {
                         ForData.Remove(curloop);
                         curloop--;
-                        return DelLoop();
+                        // The lines after this next see the enclosing loop's value as _for.
+                        if (curloop > 0) Data.Var.Value("_for", ForData[curloop].loopcur);
+                        return 0;
                     }
                 }
                 return curloop;
@@ -2011,11 +2070,12 @@ namespace Expression
             }
             public int Break(int line)
             {
-                // The innermost loop is dropped and the enclosing loop then advances. With no
-                // enclosing loop, execution continues after the break line.
+                // The innermost loop is dropped. line is its next, so execution continues after
+                // the loop.
                 ForData.Remove(curloop);
                 curloop--;
-                return Next(line);
+                if (curloop > 0) Data.Var.Value("_for", ForData[curloop].loopcur);
+                return line;
             }
         }
         private class FORDATA

@@ -59,6 +59,11 @@ namespace Expression
             string ss = s.Substring(0, j);
             // A '{' on the left marks a braced equation, not an assignment.
             if (ss.IndexOf('{') >= 0) return 0;
+            if (ss.Length == 0)
+            {
+                s = "错误!等号左边缺少变量名";
+                return -1;
+            }
             // A left side starting with a digit is not a name, e.g. "2x=4", and is left to be
             // solved as an equation.
             if (char.IsNumber(ss, 0)) return 0;
@@ -256,8 +261,8 @@ namespace Expression
                 ll = Exp.Data.Value(idv, out rv1, out rvs, out rset);
                 if (vexisted == 1)
                 {
-                    // Only set indices are clamped: a[0]=5 writes the first element and a[99]=5
-                    // writes the last. Matrix indices are used as given.
+                    // Indices are clamped as reading does: a[0]=5 writes the first element and
+                    // a[99]=5 writes the last; a matrix clamps its row and column alike.
                     if (ids[0] < 0) ids[0] = 0;
                     else if (ids[0] >= dvs.Length) ids[0] = dvs.Length - 1;
                     dvs[ids[0]] = rv1;
@@ -265,6 +270,10 @@ namespace Expression
                 }
                 else
                 {
+                    if (ids[0] < 0) ids[0] = 0;
+                    else if (ids[0] >= dset.GetLength(0)) ids[0] = dset.GetLength(0) - 1;
+                    if (ids[1] < 0) ids[1] = 0;
+                    else if (ids[1] >= dset.GetLength(1)) ids[1] = dset.GetLength(1) - 1;
                     dset[ids[0], ids[1]] = rv1;
                     data.Var.Value(vname, dset);
                 }
@@ -446,13 +455,14 @@ namespace Expression
                 id = exp2.IndexOf("_18(");
                 if (id < 0) break;
                 StringBuilder sb = new StringBuilder();
-                int lexp2 = exp2.Length;
+                int lexp2 = exp2.Length - 1;
                 // i starts on the '(' of "_18(" and is incremented before each read, so the copy
-                // begins with the first argument character and stops at the matching ')'.
+                // begins with the first argument character and stops at the matching ')', or at
+                // the end of exp2 when it is missing.
                 int i = id + 3;
                 int b = 0;
                 char c;
-                while (i < l)
+                while (i < lexp2)
                 {
                     i++;
                     c = exp2[i];
@@ -477,7 +487,9 @@ namespace Expression
                 {
                     string part = exp2.Substring(id, i - id + 1);
                     exp2 = exp2.Replace(part, v);
-                    s = exp2;
+                    // s and exp1 take the same replacement, so the braces are still found in s.
+                    s = s.Replace(part, v);
+                    exp1 = exp1.Replace(part, v);
                 }
                 else
                 {
@@ -561,6 +573,7 @@ namespace Expression
             b++;
             int b1 = s.IndexOf('(', b);
             int funid = Convert.ToInt32(s.Substring(b, b1 - b));
+            bool inner = false;
             //函数区间的精准确定
             //考虑到下标处理函数子函数的反复性,所以要采用先从头开始的方式
             if (funid != 18)
@@ -600,19 +613,21 @@ namespace Expression
                     {
                         n++;
                     }
-                    else if (c == '_')
+                    else if (c == '_' && Regex.IsMatch(s.Substring(b1), "^_[0-9]+\\("))
                     {
                         //从这个相对复杂的下标中找到他需要的连接函数
                         int f = s.IndexOf('(', b1);
                         int g = Convert.ToInt32(s.Substring(b1 + 1, f - b1 - 1));
-                        // A nested _18( restarts the collected argument at the inner call, so the
-                        // innermost _18 is evaluated first.
+                        // A nested _18( restarts the collected argument and its bracket count at the
+                        // inner call, so the innermost _18 is evaluated first.
                         if (g == 18)
                         {
                             b = b1 + 1;
                             sb.Remove(0, sb.Length);
-                            b1 = f + 2;
+                            n = 0;
+                            b1 = f + 1;
                             c = s[f + 1];
+                            inner = true;
                         }
                     }
                     sb.Append(c);
@@ -656,7 +671,9 @@ namespace Expression
                     {
                         x = datatmp.Var.Copy(subs, Exp.Data);
                         string y = s.Substring(b - 1, b1 - b + 2);
-                        s = s.Replace(y, x.ToString());
+                        // The outer _18 reads its text unevaluated, so an inner result goes in by
+                        // its name in datatmp rather than by its index.
+                        s = s.Replace(y, inner ? subs : x.ToString());
                         return Function(ref s, 0);
                     }
                     else
