@@ -51,7 +51,7 @@ namespace MathTool.Tests
                 nt.Parm("Help", "1 & 2=3+4");
                 got = receive();
                 Assert.True(nt.SendData(url));
-                Assert.Equal("Help=1+%26+2%3d3%2b4", await got);
+                Assert.Equal("Help=1+%26+2%3D3%2B4", await got);
             }
             finally
             {

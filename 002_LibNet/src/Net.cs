@@ -4,7 +4,6 @@ using System.Text;
 using System.Net; 
 using System.IO;
 using System.Diagnostics;
-using System.Web;
 
 namespace LibNet
 {
@@ -17,7 +16,8 @@ namespace LibNet
         public void Parm(string ParmName, string ParmValue)
         {
             // The value is form-encoded in the body's GB2312, so "&", "=", "+" and spaces stay in it.
-            ParmValue = HttpUtility.UrlEncode(ParmValue, Encoding.GetEncoding("GB2312"));
+            byte[] value = Encoding.GetEncoding("GB2312").GetBytes(ParmValue);
+            ParmValue = Encoding.ASCII.GetString(WebUtility.UrlEncodeToBytes(value, 0, value.Length));
             parm.Append(ParmName + "=" + ParmValue + "&");
             fields.Append(ParmName + "=" + ParmValue + "&");
         }
