@@ -1488,7 +1488,7 @@ namespace Expression
                         forc.Init(parms, i);
                         break;
                     case "break":
-                        i = forc.Break(next(index, i, n));
+                        i = forc.Break(close(index, i, n, "for", "next"));
                         break;
                     case "next":
                         i = forc.Next(i);
@@ -1873,36 +1873,22 @@ namespace Expression
         /// </summary>
         private int endif(int index, int Line, int Count)
         {
-            int depth = 0;
-            while (Line < Count)
-            {
-                string s;
-                string cmd = Cmd(index, Line, out s);
-                if (cmd == "if")
-                    depth++;
-                else if (cmd == "endif")
-                {
-                    if (depth == 0) return Line;
-                    depth--;
-                }
-                Line++;
-            }
-            return Count;
+            return close(index, Line, Count, "if", "endif");
         }
         /// <summary>
-        /// Returns the line of the next that closes the current loop, passing over nested loops,
-        /// or Count when there is none.
+        /// Returns the line of the end word (endif, next) that closes the current block, passing
+        /// over blocks nested in it that open with open (if, for), or Count when there is none.
         /// </summary>
-        private int next(int index, int Line, int Count)
+        private int close(int index, int Line, int Count, string open, string end)
         {
             int depth = 0;
             while (Line < Count)
             {
                 string s;
                 string cmd = Cmd(index, Line, out s);
-                if (cmd == "for")
+                if (cmd == open)
                     depth++;
-                else if (cmd == "next")
+                else if (cmd == end)
                 {
                     if (depth == 0) return Line;
                     depth--;
