@@ -23,7 +23,7 @@ namespace LibNet
         }
         public string Value
         {
-            get { return parm.ToString()+""; }
+            get { return parm.ToString(); }
         }
         public bool SendData(string Url)
         {
@@ -92,10 +92,10 @@ namespace LibNet
                 p.StartInfo.RedirectStandardOutput = true;
                 p.StartInfo.CreateNoWindow = true;
                 p.Start();
-                string temp = p.StandardOutput.ReadToEnd();
+                string output = p.StandardOutput.ReadToEnd();
                 p.Close();
                 // Only a report containing "(0%", meaning zero packet loss, counts as connected.
-                if (temp.IndexOf("(0%") == -1)
+                if (output.IndexOf("(0%") == -1)
                     return false;
             }
             catch
