@@ -12,14 +12,12 @@ namespace Matrix
         {
             // An empty dictionary gives a 0×2 array, and the sort loops never run.
             int n = Dict.Count; int l = 0; double[,] Arr = new double[n, 2];//声明数组
-            double item;//临时数据变量
             // Each row keeps a key beside its own value, so every swap below must move both
             // columns together.
             foreach (double Key in Dict.Keys)//把字典的数据转化为二维数组
             {
-                item = Key;
-                Arr[l, 0] = item;//键存入第一列
-                Arr[l, 1] = Dict[item];//值存入第二列
+                Arr[l, 0] = Key;//键存入第一列
+                Arr[l, 1] = Dict[Key];//值存入第二列
                 l += 1;//指向下一行
             }
             switch (SortType)//分类讨论，4种排序方式
@@ -94,12 +92,12 @@ namespace Matrix
         //返回：一维数组double [m]
         public double[] ToArray(Dictionary<double, double> Dict, int Type)
         {
-            int m = Dict.Count; int k = 0; double[] p = new double[m]; double item;//声明变量
+            int m = Dict.Count; int k = 0; double[] p = new double[m];//声明变量
             if (Type == 0)//如果是选择键
             {
                 foreach (double Key in Dict.Keys)//遍历字典中的所有键
                 {
-                    item = Key; p[k] = item; k += 1;
+                    p[k] = Key; k += 1;
                 }
             }
             else
@@ -108,7 +106,7 @@ namespace Matrix
                 // line up index for index.
                 foreach (double Value in Dict.Values)//遍历字典中的所有值
                 {
-                    item = Value; p[k] = item; k += 1;
+                    p[k] = Value; k += 1;
                 }
             }
             return p;
@@ -119,11 +117,10 @@ namespace Matrix
         //返回：一维数组double [m]
         public double[] ToArray(String s)
         {
-            String s1 = s;
             char[] SepList = new char[2] { ',', ';' };
             // Splits on either separator with no trimming of empty pieces. For example, "1,2;3.5"
             // gives {1, 2, 3.5}, and a null s throws before any parsing.
-            String[] Cha = s1.Split(SepList);
+            String[] Cha = s.Split(SepList);
             int Len = Cha.Length; double[] Arr = new double[Len];
             for (int i=0;i<Len;i++)
             {
