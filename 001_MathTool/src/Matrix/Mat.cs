@@ -13,9 +13,7 @@ namespace Matrix
         /// <returns></returns>
         public double[] Subtract(double[,] D1, double[] D2)
         {
-            // The cast picks the base class's 1-D overload. Without it the call would bind to one
-            // of this class's mixed overloads.
-            return ((One)this).Subtract(this.Sequence(D1), D2);
+            return Subtract(this.Sequence(D1), D2);
         }
 
         /// <summary>
@@ -26,7 +24,7 @@ namespace Matrix
         /// <returns></returns>
         public double[] Union(double[,] D1, double[] D2)
         {
-            return ((One)this).Union(Sequence(D1), D2);
+            return Union(Sequence(D1), D2);
         }
 
         /// <summary>
@@ -37,7 +35,7 @@ namespace Matrix
         /// <returns></returns>
         public double[] Intersect(double[,] D1, double[] D2)
         {
-            return ((One)this).Intersect(Sequence(D1), D2);
+            return Intersect(Sequence(D1), D2);
         }
 
         /// <summary>
@@ -48,7 +46,7 @@ namespace Matrix
         /// <returns></returns>
         public double[] Subtract(double[] D1, double[,] D2)
         {
-            return ((One)this).Subtract(D1, Sequence(D2));
+            return Subtract(D1, Sequence(D2));
         }
 
         /// <summary>
@@ -59,7 +57,7 @@ namespace Matrix
         /// <returns></returns>
         public double[] Union(double[] D1, double[,] D2)
         {
-            return ((One)this).Union(D1, Sequence(D2));
+            return Union(D1, Sequence(D2));
         }
 
         /// <summary>
@@ -70,7 +68,7 @@ namespace Matrix
         /// <returns></returns>
         public double[] Intersect(double[] D1, double[,] D2)
         {
-            return ((One)this).Intersect(D1, Sequence(D2));
+            return Intersect(D1, Sequence(D2));
         }
 
         /// <summary>
@@ -81,7 +79,7 @@ namespace Matrix
         /// <returns></returns>
         public double[] Join(double[,] D1, double[] D2)
         {
-            return ((One)this).Join(Sequence(D1), D2);
+            return Join(Sequence(D1), D2);
         }
 
         /// <summary>
@@ -92,7 +90,7 @@ namespace Matrix
         /// <returns></returns>
         public double[] Join(double[] D1, double[,] D2)
         {
-            return ((One)this).Join(D1, Sequence(D2));
+            return Join(D1, Sequence(D2));
         }
 
         /// <summary>
@@ -104,7 +102,7 @@ namespace Matrix
         public double[] Complement(double[,] D1, double[] D2)
         {
             double[] D3 = Sequence(D1);
-            return ((One)this).Complement(D3, D2);
+            return Complement(D3, D2);
         }
 
         /// <summary>
@@ -116,7 +114,7 @@ namespace Matrix
         public double[] Complement(double[] D1, double[,] D2)
         {
             double[] D3 = Sequence(D2);
-            return ((One)this).Complement(D1, D3);
+            return Complement(D1, D3);
         }
 
         /// <summary>
@@ -127,7 +125,7 @@ namespace Matrix
         /// <returns></returns>
         public double[] Inversion(double[,] D1, double[] D2)
         {
-            return ((One)this).Inversion(Sequence(D1), D2);
+            return Inversion(Sequence(D1), D2);
         }
 
         /// <summary>
@@ -138,7 +136,7 @@ namespace Matrix
         /// <returns></returns>
         public double[] Inversion(double[] D1, double[,] D2)
         {
-            return ((One)this).Inversion(D1, Sequence(D2));
+            return Inversion(D1, Sequence(D2));
         }
 
         /// <summary>
@@ -149,7 +147,7 @@ namespace Matrix
         /// <returns></returns>
         public double[] Fre(double[,] D1, double[] D2)
         {
-            return ((One)this).Fre(Sequence(D1), D2);
+            return Fre(Sequence(D1), D2);
         }
 
         /// <summary>
@@ -163,7 +161,7 @@ namespace Matrix
             // The operands are passed with the flattened grid first, so D2 leads even though D1 is
             // the first parameter. Swapping them would change the result if the base operation
             // depends on order.
-            return ((One)this).Fre(Sequence(D2), D1);
+            return Fre(Sequence(D2), D1);
         }
 
         /// <summary>
@@ -174,7 +172,7 @@ namespace Matrix
         /// <returns></returns>
         public double[] FreRev(double[] D1, double[,] D2)
         {
-            return ((One)this).FreRev(D1, Sequence(D2));
+            return FreRev(D1, Sequence(D2));
         }
 
         /// <summary>
@@ -187,7 +185,7 @@ namespace Matrix
         {
             // The 1-D array is passed first here. The argument order is the reverse of the
             // parameter order, mirroring the Fre overload.
-            return ((One)this).FreRev(D2, Sequence(D1));
+            return FreRev(D2, Sequence(D1));
         }
     }
 }
