@@ -101,8 +101,7 @@ namespace Matrix
         /// <returns></returns>
         public double[] Complement(double[,] D1, double[] D2)
         {
-            double[] D3 = Sequence(D1);
-            return Complement(D3, D2);
+            return Complement(Sequence(D1), D2);
         }
 
         /// <summary>
@@ -113,8 +112,7 @@ namespace Matrix
         /// <returns></returns>
         public double[] Complement(double[] D1, double[,] D2)
         {
-            double[] D3 = Sequence(D2);
-            return Complement(D1, D3);
+            return Complement(D1, Sequence(D2));
         }
 
         /// <summary>
