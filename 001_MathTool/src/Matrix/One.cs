@@ -437,8 +437,7 @@ namespace Matrix {
 			int N = DD.Length-1;
 			double[] R = new double[N];
 			for(int i=0;i<N;i++){
-				int i1 = i+1;
-				R[i] = DD[i1]-DD[i];
+				R[i] = DD[i+1]-DD[i];
 			}
 			return R;
 		}
@@ -515,8 +514,7 @@ namespace Matrix {
 			int N = DD.Length-1;
 			double[] R = new double[N];
 			for(int i=0;i<N;i++){
-				int i1 = i+1;
-				R[i] = Math.Round(DD[i1]/DD[i],8);
+				R[i] = Math.Round(DD[i+1]/DD[i],8);
 			}
 			return R;
 		}
@@ -563,8 +561,7 @@ namespace Matrix {
 			int N = DD.Length-1;
 			double[] R = new double[N];
 			for(int i=0;i<N;i++){
-				int i1 = i+1;
-				R[i] = DD[i1]%DD[i];
+				R[i] = DD[i+1]%DD[i];
 			}
 			return R;
 		}
