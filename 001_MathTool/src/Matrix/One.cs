@@ -572,8 +572,8 @@ namespace Matrix {
 		/// <param name="DD">DD</param>
 		/// <returns></returns>
 		public double[] Distinct(double[] DD){
-			Dictionary<double, double> Dr = new Dictionary<double,double>();double VN;
-			foreach(double Tm in DD){VN= Tm;if(!Dr.ContainsKey(VN))Dr.Add(VN,0d);}
+			Dictionary<double, double> Dr = new Dictionary<double,double>();
+			foreach(double Tm in DD){if(!Dr.ContainsKey(Tm))Dr.Add(Tm,0d);}
 			// When there are no duplicates, a copy is returned, so callers that sort it in place
 			// leave the input as it was.
 			if(DD.Length==Dr.Count){
