@@ -879,24 +879,20 @@ namespace Matrix {
 		/// <returns></returns>
 		public double[] Union(double[] D1, double[] D2){
 			Dictionary<int, double> sNo = new Dictionary<int, double>();
-			double Tm;
-			foreach(double Tm1 in D1){
-				Tm = Tm1;
+			foreach(double Tm in D1){
 				// ContainsValue is a linear scan, so this union is quadratic. The first occurrence
 				// order is kept.
 				if(!sNo.ContainsValue(Tm))
 					sNo.Add(sNo.Count, Tm);
 			}
-			foreach(double Tm1 in D2){
-				Tm = Tm1;
+			foreach(double Tm in D2){
 				if(!sNo.ContainsValue(Tm))
 					sNo.Add(sNo.Count, Tm);
 			}
 			
 			double[] Tem = new double[sNo.Count];
 			int N = 0;
-			foreach(double Tm1 in sNo.Values){
-				Tm = Tm1;
+			foreach(double Tm in sNo.Values){
 				Tem[N] = Tm;
 				N++;
 			}
@@ -911,12 +907,11 @@ namespace Matrix {
 		/// <returns></returns>
 		public double[] Subtract(double[] D1, double[] D2){
 			Dictionary<int, double> sNo = new Dictionary<int, double>();
-			double Tm,Temp_;bool IS;
-			foreach(double Tm1 in D1){
-				Tm = Tm1;IS = true;
+			bool IS;
+			foreach(double Tm in D1){
+				IS = true;
 				foreach(double Tm2 in D2){
-					Temp_ = Tm2;
-					if(Tm==Temp_){
+					if(Tm==Tm2){
 						IS = false;
 						break;
 					}
@@ -929,8 +924,7 @@ namespace Matrix {
 			
 			double[] Tem = new double[sNo.Count];
 			int N = 0;
-			foreach(double Tm1 in sNo.Values){
-				Tm = Tm1;
+			foreach(double Tm in sNo.Values){
 				Tem[N] = Tm;
 				N++;
 			}
@@ -945,13 +939,12 @@ namespace Matrix {
 		/// <returns></returns>
 		public double[] Inversion(double[] D1, double[] D2){
 			Dictionary<int, double> sNo = new Dictionary<int, double>();
-			double Tm,Temp_;bool IS;
+			bool IS;
 			// This is the mirror of Subtract: values of D2 absent from D1.
-			foreach(double Tm1 in D2){
-				Tm = Tm1;IS = true;
+			foreach(double Tm in D2){
+				IS = true;
 				foreach(double Tm2 in D1){
-					Temp_ = Tm2;
-					if(Tm==Temp_){
+					if(Tm==Tm2){
 						IS = false;
 						break;
 					}
@@ -964,8 +957,7 @@ namespace Matrix {
 			
 			double[] Tem = new double[sNo.Count];
 			int N = 0;
-			foreach(double Tm1 in sNo.Values){
-				Tm = Tm1;
+			foreach(double Tm in sNo.Values){
 				Tem[N] = Tm;
 				N++;
 			}
@@ -980,12 +972,9 @@ namespace Matrix {
 		/// <returns></returns>
 		public double[] Intersect(double[] D1, double[] D2){
 			Dictionary<int, double> sNo = new Dictionary<int, double>();
-			double Tm,Temp_;
-			foreach(double Tm1 in D1){
-				Tm = Tm1;
+			foreach(double Tm in D1){
 				foreach(double Tm2 in D2){
-					Temp_ = Tm2;
-					if(Tm==Temp_){
+					if(Tm==Tm2){
 						if(!sNo.ContainsValue(Tm))
 							sNo.Add(sNo.Count, Tm);
 					}
@@ -994,8 +983,7 @@ namespace Matrix {
 			
 			double[] Tem = new double[sNo.Count];
 			int N = 0;
-			foreach(double Tm1 in sNo.Values){
-				Tm = Tm1;
+			foreach(double Tm in sNo.Values){
 				Tem[N] = Tm;
 				N++;
 			}
@@ -1010,12 +998,11 @@ namespace Matrix {
 		/// <returns></returns>
 		public double[] Complement(double[] D1, double[] D2){
 			Dictionary<int, double> sNo = new Dictionary<int, double>();
-			double Tm,Temp_;bool IS;
-			foreach(double Tm1 in D1){
-				Tm = Tm1;IS = true;
+			bool IS;
+			foreach(double Tm in D1){
+				IS = true;
 				foreach(double Tm2 in D2){
-					Temp_ = Tm2;
-					if(Tm==Temp_){
+					if(Tm==Tm2){
 						IS = false;
 						break;
 					}
@@ -1026,11 +1013,10 @@ namespace Matrix {
 				}
 			}
 			// The symmetric difference: the D1-only values come first, then the D2-only values.
-			foreach(double Tm1 in D2){
-				Tm = Tm1;IS = true;
+			foreach(double Tm in D2){
+				IS = true;
 				foreach(double Tm2 in D1){
-					Temp_ = Tm2;
-					if(Tm==Temp_){
+					if(Tm==Tm2){
 						IS = false;
 						break;
 					}
@@ -1043,8 +1029,7 @@ namespace Matrix {
 				
 			double[] Tem = new double[sNo.Count];
 			int N = 0;
-			foreach(double Tm1 in sNo.Values){
-				Tm = Tm1;
+			foreach(double Tm in sNo.Values){
 				Tem[N] = Tm;
 				N++;
 			}
