@@ -1046,25 +1046,21 @@ namespace Matrix {
 			Dictionary<double, double> Dr = new Dictionary<double, double>();
 			Dictionary<double, double> Dd = new Dictionary<double, double>();
 			
-			double V_;
-			foreach(double Tm in D1){
-				V_ = Tm;
+			foreach(double V_ in D1){
 				if(!Dr.ContainsKey(V_))
 					Dr.Add(V_, 1);
 				else
 					Dr[V_] = Dr[V_]+1;
 					
 			}
-			foreach(double Tm in D2){
-				V_ = Tm;
+			foreach(double V_ in D2){
 				if(!Dr.ContainsKey(V_))
 					Dr.Add(V_, 1);
 				else
 					Dr[V_] = Dr[V_]+1;
 			}
 			
-			foreach(double Tm in Dr.Keys){
-				V_ = Tm;
+			foreach(double V_ in Dr.Keys){
 				// A value counts once it occurs more than once across both inputs combined,
 				// including repeats within a single input.
 				if(Dr[V_]>1)
@@ -1083,24 +1079,20 @@ namespace Matrix {
 			Dictionary<double, double> Dr = new Dictionary<double, double>();
 			Dictionary<double, double> Dd = new Dictionary<double, double>();
 			
-			double V_;
-			foreach(double Tm in D1){
-				V_ = Tm;
+			foreach(double V_ in D1){
 				if(!Dr.ContainsKey(V_))
 					Dr.Add(V_, 1);
 				else
 					Dr[V_] = Dr[V_]+1;
 			}
-			foreach(double Tm in D2){
-				V_ = Tm;
+			foreach(double V_ in D2){
 				if(!Dr.ContainsKey(V_))
 					Dr.Add(V_, 1);
 				else
 					Dr[V_] = Dr[V_]+1;
 			}
 			
-			foreach(double Tm in Dr.Keys){
-				V_ = Tm;
+			foreach(double V_ in Dr.Keys){
 				// These are values that occur exactly once across both inputs.
 				if(Dr[V_]==1)
 					Dd.Add(V_, V_);
