@@ -1145,9 +1145,7 @@ namespace Matrix {
 		/// <returns></returns>
 		public double[,] Frequency(double[] DD, int SortType){
 			Dictionary<double, double> sNo = new Dictionary<double, double>();
-			double v;
-			foreach(double Tm in DD){
-				v = Tm;
+			foreach(double v in DD){
 				// Each distinct value is mapped to the number of times it appears. The ordering is
 				// left to Sort with SortType.
 				if(sNo.ContainsKey(v)){sNo[v] = sNo[v]+1;}
@@ -1165,15 +1163,13 @@ namespace Matrix {
 		public int Period(double[] DP, out Dictionary<double, int[]> DA){
 			Dictionary<double, int[]> Fr = new Dictionary<double, int[]>();
 			Dictionary<int, int> Di = new Dictionary<int,int>();
-			int Ci = 0;int Tm = 0;int Ps = 0;double T;double V1;int[] Temp_;int j;
-			foreach(double T1 in DP){
-				T = T1;
+			int Ci = 0;int Tm = 0;int Ps = 0;int[] Temp_;int j;
+			foreach(double T in DP){
 				// Each distinct value is scanned once. Repeats are skipped, so the work is
 				// O(distinct × length).
 				if(!Fr.ContainsKey(T)){
 					Ci = 0;Tm=0;Ps=0;Di.Clear();
-					foreach(double T2 in DP){
-						V1 = T2;
+					foreach(double V1 in DP){
 						// Di records, for each occurrence of T, the distance from the previous
 						// occurrence. The first entry is the index of the first occurrence. For DP
 						// {5,3,5,5} and T=5 this gives {0,2,1}.
