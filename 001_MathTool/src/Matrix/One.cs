@@ -379,12 +379,12 @@ namespace Matrix {
 			double Sum = 0.0; 
 			int N = DD.Length;
 			double[] R = new double[N];
-			int Avg = 1;
+			int Count = 1;
 			for(int i=0;i<N;i++){
 				Sum += DD[i];
-				// This is the mean of the first Avg elements. For {2,4,6} it gives {2,3,4}.
-				R[Avg-1] = Sum/Avg;
-				Avg++;
+				// This is the mean of the first Count elements. For {2,4,6} it gives {2,3,4}.
+				R[Count-1] = Sum/Count;
+				Count++;
 			}
 			return R;
 		}
