@@ -58,8 +58,8 @@ namespace Matrix
         /// <returns></returns>
         public double Sum(double[,] DD)
         {
-            double Di = 0; double dX = 0;
-            foreach (double d in DD) { dX = (double)d; Di += dX; }
+            double Di = 0;
+            foreach (double d in DD) { Di += d; }
             return Di;
         }
 
@@ -107,10 +107,8 @@ namespace Matrix
         public double DigitSum(double[,] DD)
         {
             double Di = 0;
-            double dX;
-            foreach (double d in DD)
+            foreach (double dX in DD)
             {
-                dX = (double)d;
                 // For values of 10 or more, only the last character of the value's ToString() is
                 // added. So 123 adds 3, and 12.5 adds 5 rather than a digit sum. Values below 10,
                 // negatives included, are added whole.
@@ -165,11 +163,9 @@ namespace Matrix
         public double Mul(double[,] DD)
         {
             double Di = 1;
-            double dX;
             foreach (double d in DD)
             {
-                dX = (double)d; 
-                Di *= dX;
+                Di *= d;
             }
             return Di;
         }
@@ -747,11 +743,9 @@ namespace Matrix
             int iCol = DD.Length;
             double[] DX = new double[iCol];
             int i = 0; 
-            double dX;
             foreach (double d in DD)
             {
-                dX = (double)d; 
-                DX[i] = dX;
+                DX[i] = d;
                 i++;
             }
             return DX;
@@ -1025,7 +1019,6 @@ namespace Matrix
             Dictionary<int, double> R1 = new Dictionary<int, double>();
             double[,] DD1 = Sort(DD, 0);
             double Z = 0, TT = 0;
-            double Q;
             int R = DD1.GetUpperBound(0);
             double A = DD1[0, 0] + Demarc;
             int Y = 0, i = 0, j;
@@ -1078,7 +1071,7 @@ namespace Matrix
                 if (Z > R1[R1.Count - 1] || Z == 0)
                 {
                     Z = 0;
-                    foreach (double d in R1.Values) { Q = (double)d; Z += Q; }
+                    foreach (double d in R1.Values) { Z += d; }
                     Z = Math.Round(Z / R1.Count, 8);
                 }
 
@@ -1189,13 +1182,11 @@ namespace Matrix
         public double Odd(double[,] DD)
         {
             double Di = 0;
-            double dX;
             foreach (double d in DD)
             {
-                dX = (double)d;
                 // Adds the size of the remainder mod 2 rather than counting. An odd negative adds 1,
                 // and a non-integer adds its fractional remainder. For example, 3.5 adds 1.5.
-                Di += Math.Abs(dX % 2);
+                Di += Math.Abs(d % 2);
             }
             return Di;
         }
@@ -1245,13 +1236,11 @@ namespace Matrix
         public double Big(double[,] DD, double Demarc)
         {
             int D = 0;
-            double dX;
             foreach (double d in DD)
             {
-                dX = (double)d;
                 // The boundary counts as big, since the test is greater-or-equal. The count is
                 // returned as a double.
-                if (dX >= Demarc)
+                if (d >= Demarc)
                     D++;
             }
             return D;
