@@ -740,8 +740,7 @@ namespace Matrix
         {
             // foreach on a rectangular array walks row by row, so the result is the rows laid end
             // to end.
-            int iCol = DD.Length;
-            double[] DX = new double[iCol];
+            double[] DX = new double[DD.Length];
             int i = 0; 
             foreach (double d in DD)
             {
@@ -1145,8 +1144,7 @@ namespace Matrix
         {
             // Minus and AC come from the base class. Here they run on the whole grid flattened row
             // by row.
-            double[] DD1 = Minus(Sequence(DD));
-            return base.AC(DD1);
+            return base.AC(Minus(Sequence(DD)));
         }
 
         /// <summary>
@@ -1157,8 +1155,7 @@ namespace Matrix
         /// <returns></returns>
         public double ACRow(double[,] DD, int iRow)
         {
-            double[] DD1 = Minus(Row(DD, iRow));
-            return base.AC(DD1);
+            return base.AC(Minus(Row(DD, iRow)));
         }
 
         /// <summary>
@@ -1170,8 +1167,7 @@ namespace Matrix
         public double ACCol(double[,] DD, int iCol)
         {
             // Col returns a 2-D single column, so it is flattened before it is passed on.
-            double[] DD1 = Minus(Sequence(Col(DD, iCol)));
-            return base.AC(DD1);
+            return base.AC(Minus(Sequence(Col(DD, iCol))));
         }
 
         /// <summary>
