@@ -654,12 +654,12 @@ namespace Matrix
             int i = DD.GetUpperBound(1) - ColStart + 1;
             if (Len == 0) Len = i; else Len = Math.Min(Len, i);
             int iRow = DD.GetUpperBound(0) + 1;
-            int iCol = ColStart + Len;
+            int ColEnd = ColStart + Len;
             double[,] DD1 = new double[iRow, Len];
             for (i = 0; i < iRow; i ++)
             {
                 int k = 0;
-                for (int j = ColStart; j < iCol; j++)
+                for (int j = ColStart; j < ColEnd; j++)
                 {
                     DD1[i, k] = DD[i, j];
                     k++;
