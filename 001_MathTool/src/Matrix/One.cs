@@ -858,17 +858,17 @@ namespace Matrix {
 		/// <param name="D2">D2</param>
 		/// <returns></returns>
 		public double[] Join(double[] D1, double[] D2){
-			double[] Temp = new double[D1.Length+D2.Length];
+			double[] R = new double[D1.Length+D2.Length];
 			int N = 0;
 			foreach(double Tm in D1){
-				Temp[N] = Tm;
+				R[N] = Tm;
 				N++;
 			}
 			foreach(double Tm in D2){
-				Temp[N] = Tm;
+				R[N] = Tm;
 				N++;
 			}
-			return Temp;
+			return R;
 		}
 		
 		/// <summary>
@@ -890,13 +890,13 @@ namespace Matrix {
 					sNo.Add(sNo.Count, Tm);
 			}
 			
-			double[] Tem = new double[sNo.Count];
+			double[] R = new double[sNo.Count];
 			int N = 0;
 			foreach(double Tm in sNo.Values){
-				Tem[N] = Tm;
+				R[N] = Tm;
 				N++;
 			}
-			return Tem;
+			return R;
 		}
 		
 		/// <summary>
@@ -922,13 +922,13 @@ namespace Matrix {
 				}
 			}
 			
-			double[] Tem = new double[sNo.Count];
+			double[] R = new double[sNo.Count];
 			int N = 0;
 			foreach(double Tm in sNo.Values){
-				Tem[N] = Tm;
+				R[N] = Tm;
 				N++;
 			}
-			return Tem;
+			return R;
 		}
 		
 		/// <summary>
@@ -955,13 +955,13 @@ namespace Matrix {
 				}
 			}
 			
-			double[] Tem = new double[sNo.Count];
+			double[] R = new double[sNo.Count];
 			int N = 0;
 			foreach(double Tm in sNo.Values){
-				Tem[N] = Tm;
+				R[N] = Tm;
 				N++;
 			}
-			return Tem;
+			return R;
 		}
 		
 		/// <summary>
@@ -981,13 +981,13 @@ namespace Matrix {
 				}
 			}
 			
-			double[] Tem = new double[sNo.Count];
+			double[] R = new double[sNo.Count];
 			int N = 0;
 			foreach(double Tm in sNo.Values){
-				Tem[N] = Tm;
+				R[N] = Tm;
 				N++;
 			}
-			return Tem;
+			return R;
 		}
 		
 		/// <summary>
@@ -1027,13 +1027,13 @@ namespace Matrix {
 				}
 			}
 				
-			double[] Tem = new double[sNo.Count];
+			double[] R = new double[sNo.Count];
 			int N = 0;
 			foreach(double Tm in sNo.Values){
-				Tem[N] = Tm;
+				R[N] = Tm;
 				N++;
 			}
-			return Tem;
+			return R;
 		}
 		
 		/// <summary>
@@ -1109,12 +1109,12 @@ namespace Matrix {
 		public double[,] AddRow(double[] D1,double[] D2){
 			int Len = Math.Max(D1.Length,D2.Length);
 			// The shorter row is padded with 0 up to the longer length.
-			double[,] Temp = new double[2,Len];
+			double[,] R = new double[2,Len];
 			int i = 0;
-			while(i<D1.Length){Temp[0,i] = D1[i];i++;}
+			while(i<D1.Length){R[0,i] = D1[i];i++;}
 			i = 0;
-			while(i<D2.Length){Temp[1,i] = D2[i];i++;}
-			return Temp;
+			while(i<D2.Length){R[1,i] = D2[i];i++;}
+			return R;
 		}
 		
 		/// <summary>
@@ -1124,17 +1124,17 @@ namespace Matrix {
 		/// <param name="D2">D2</param>
 		/// <returns></returns>
 		public double[] AddCol(double[] D1,double[] D2){
-			double[] Temp = new double[D1.Length+D2.Length];
+			double[] R = new double[D1.Length+D2.Length];
 			int i = 0;
 			for(int I=0;I<D1.Length;I++){
-				Temp[i] = D1[I];
+				R[i] = D1[I];
 				i++;
 			}
 			for(int I=0;I<D2.Length;I++){
-				Temp[i] = D2[I];
+				R[i] = D2[I];
 				i++;
 			}
-			return Temp;
+			return R;
 		}
 		
 		/// <summary>
