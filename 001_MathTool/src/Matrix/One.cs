@@ -1163,7 +1163,7 @@ namespace Matrix {
 		public int Period(double[] DP, out Dictionary<double, int[]> DA){
 			Dictionary<double, int[]> Fr = new Dictionary<double, int[]>();
 			Dictionary<int, int> Di = new Dictionary<int,int>();
-			int Ci = 0;int Tm = 0;int Ps = 0;int[] Temp_;int j;
+			int Ci = 0;int Tm = 0;int Ps = 0;int[] Gaps;int j;
 			foreach(double T in DP){
 				// Each distinct value is scanned once. Repeats are skipped, so the work is
 				// O(distinct × length).
@@ -1180,11 +1180,11 @@ namespace Matrix {
 						}
 						Tm++;
 					}
-					Temp_ = new int[Ci];
+					Gaps = new int[Ci];
 					for(j=0;j<Ci;j++){
-						Temp_[j] = Di[j];
+						Gaps[j] = Di[j];
 					}
-					Fr.Add(T, Temp_);
+					Fr.Add(T, Gaps);
 				}				
 			}	
 			DA = Fr;
