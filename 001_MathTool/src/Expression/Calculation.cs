@@ -575,9 +575,7 @@ namespace Expression
                         }
                         else if (n == 1)
                         {
-                            // The cast to One picks the sequence overload of Sum from the same Mat
-                            // object.
-                            a = Data.Value(fv, ((One)M).Sum(a1));
+                            a = Data.Value(fv, M.Sum(a1));
                         }
                         else
                         {
@@ -593,7 +591,7 @@ namespace Expression
                         }
                         else if (n == 1)
                         {
-                            a = Data.Value(fv, ((One)M).Sum(a1) / a1.Length);
+                            a = Data.Value(fv, M.Sum(a1) / a1.Length);
                         }
                         else
                         {
@@ -644,7 +642,7 @@ namespace Expression
                         }
                         // Sample variance, dividing by n-1. For 2,4,6: the mean is 4, the squared
                         // deviations sum to 8, and 8/2 = 4. A single value gives 0/0.
-                        this.a0 = ((One)M).Sum(this.a1) / this.a1.Length;
+                        this.a0 = M.Sum(this.a1) / this.a1.Length;
                         double x;
                         this.b0 = 0;
                         foreach (double i in this.a1)
@@ -666,7 +664,7 @@ namespace Expression
                         {
                             this.a1 = M.Sequence(a2);
                         }
-                        this.a0 = ((One)M).Sum(this.a1) / this.a1.Length;
+                        this.a0 = M.Sum(this.a1) / this.a1.Length;
                         this.b0 = 0;
                         foreach (double i in this.a1)
                         {
@@ -1812,7 +1810,7 @@ namespace Expression
 			}
 			else if (n2 == 1)
 			{
-				c = this.Data.Value(b, ((One)M).Abs(this.b1));	
+				c = this.Data.Value(b, M.Abs(this.b1));	
 			}
 			else if (n2 == 2)
 			{
@@ -3396,7 +3394,7 @@ namespace Expression
 					}
 					else if (n1 == 0 && n2 == 1)
 					{
-						v = Data.Value(c,((One)M).Join(new double[1]{a0}, b1));
+						v = Data.Value(c,M.Join(new double[1]{a0}, b1));
 					}
 					else if (n1 == 0 && n2 == 2)
 					{
@@ -3404,11 +3402,11 @@ namespace Expression
 					}
 					else if (n1 == 1 && n2 == 0)
 					{
-						v = Data.Value(c, ((One)M).Join(a1, new double[1]{b0}));
+						v = Data.Value(c, M.Join(a1, new double[1]{b0}));
 					}
 					else if (n1 == 1 && n2 == 1)         
 					{
-						v = Data.Value(c,((One)M).Join(a1, b1));
+						v = Data.Value(c,M.Join(a1, b1));
 					}
 					else if (n1 == 1 && n2 == 2)         
 					{
@@ -3424,7 +3422,7 @@ namespace Expression
 					}
 					else if (n1 == 2 && n2 == 2)         
 					{
-						v = Data.Value(c,((Two)M).Join(a2, b2));
+						v = Data.Value(c,M.Join(a2, b2));
 					}
 					else
 					{
@@ -3439,11 +3437,11 @@ namespace Expression
 					n2=this.Data.Value(d,out b0,out b1,out b2);
 					if (n1 == 0 && n2 == 0)
 					{
-						v= this.Data.Value(c,((One)M).Union(new double[1]{a0},new double[1]{b0}));
+						v= this.Data.Value(c,M.Union(new double[1]{a0},new double[1]{b0}));
 					}
 					else if (n1 == 0 && n2 == 1)
 					{
-						v = Data.Value(c,((One)M).Union(new double[1]{a0},b1));
+						v = Data.Value(c,M.Union(new double[1]{a0},b1));
 					}
 					else if (n1 == 0 && n2 == 2)
 					{
@@ -3451,11 +3449,11 @@ namespace Expression
 					}
 					else if (n1 == 1 && n2 == 0)
 					{
-						v = Data.Value(c,((One)M).Union(a1, new double[1]{b0}));
+						v = Data.Value(c,M.Union(a1, new double[1]{b0}));
 					}
 					else if (n1 == 1 && n2 == 1)         
 					{
-						v = Data.Value(c, ((One)M).Union(a1, b1));
+						v = Data.Value(c, M.Union(a1, b1));
 					}
 					else if (n1 == 1 && n2 == 2)         
 					{
@@ -3471,7 +3469,7 @@ namespace Expression
 					}
 					else if (n1 == 2 && n2 == 2)         
 					{
-						v = Data.Value(c,((Two)M).Union(a2, b2));
+						v = Data.Value(c,M.Union(a2, b2));
 					}
 					else
 					{
@@ -3486,12 +3484,12 @@ namespace Expression
 					n2=this.Data.Value(d,out b0,out b1,out b2);
 					if (n1 == 0 && n2 == 0)
 					{
-						v= this.Data.Value(c,((One)M).Subtract(new double[1]{a0},new double[1]{b0}));
+						v= this.Data.Value(c,M.Subtract(new double[1]{a0},new double[1]{b0}));
 						s = c.ToString()+ "["+si+"]" + d.ToString();
 					}
 					else if (n1 == 0 && n2 == 1)
 					{
-						v = Data.Value(c,((One)M).Subtract(new double[1]{a0},b1));
+						v = Data.Value(c,M.Subtract(new double[1]{a0},b1));
 						s = c.ToString()+ "["+si+"]" + d.ToString();
 					}
 					else if (n1 == 0 && n2 == 2)
@@ -3501,12 +3499,12 @@ namespace Expression
 					}
 					else if (n1 == 1 && n2 == 0)
 					{
-						v = Data.Value(c,((One)M).Subtract(a1, new double[1]{b0}));
+						v = Data.Value(c,M.Subtract(a1, new double[1]{b0}));
 						s = c.ToString()+ "["+si+"]" + d.ToString();
 					}
 					else if (n1 == 1 && n2 == 1)         
 					{
-						v = Data.Value(c, ((One)M).Subtract(a1, b1));
+						v = Data.Value(c, M.Subtract(a1, b1));
 						s = c.ToString()+ "["+si+"]" + d.ToString();
 					}
 					else if (n1 == 1 && n2 == 2)         
@@ -3526,7 +3524,7 @@ namespace Expression
 					}
 					else if (n1 == 2 && n2 == 2)         
 					{
-						v = Data.Value(c,((Two)M).Subtract(a2, b2));
+						v = Data.Value(c,M.Subtract(a2, b2));
 						s = c.ToString()+ "["+si+"]" + d.ToString();
 					}
 					else if (n1 == 1 && n2 < 0)
@@ -3561,11 +3559,11 @@ namespace Expression
 					n2=this.Data.Value(d,out b0,out b1,out b2);
 					if (n1 == 0 && n2 == 0)
 					{
-						v= this.Data.Value(c,((One)M).Intersect(new double[1]{a0},new double[1]{b0}));
+						v= this.Data.Value(c,M.Intersect(new double[1]{a0},new double[1]{b0}));
 					}
 					else if (n1 == 0 && n2 == 1)
 					{
-						v = Data.Value(c,((One)M).Intersect(new double[1]{a0},b1));
+						v = Data.Value(c,M.Intersect(new double[1]{a0},b1));
 					}
 					else if (n1 == 0 && n2 == 2)
 					{
@@ -3573,11 +3571,11 @@ namespace Expression
 					}
 					else if (n1 == 1 && n2 == 0)
 					{
-						v = Data.Value(c,((One)M).Intersect(a1, new double[1]{b0}));
+						v = Data.Value(c,M.Intersect(a1, new double[1]{b0}));
 					}
 					else if (n1 == 1 && n2 == 1)         
 					{
-						v = Data.Value(c,((One)M).Intersect(a1, b1));
+						v = Data.Value(c,M.Intersect(a1, b1));
 					}
 					else if (n1 == 1 && n2 == 2)         
 					{
@@ -3593,7 +3591,7 @@ namespace Expression
 					}
 					else if (n1 == 2 && n2 == 2)         
 					{
-						v = Data.Value(c,((Two)M).Intersect(a2, b2));
+						v = Data.Value(c,M.Intersect(a2, b2));
 					}
 					else
 					{
@@ -3608,11 +3606,11 @@ namespace Expression
 					n2=this.Data.Value(d,out b0,out b1,out b2);
 					if (n1 == 0 && n2 == 0)
 					{
-						v= this.Data.Value(c,((One)M).Complement(new double[1]{a0},new double[1]{b0}));
+						v= this.Data.Value(c,M.Complement(new double[1]{a0},new double[1]{b0}));
 					}
 					else if (n1 == 0 && n2 == 1)
 					{
-						v = Data.Value(c,((One)M).Complement(new double[1]{a0},b1));
+						v = Data.Value(c,M.Complement(new double[1]{a0},b1));
 					}
 					else if (n1 == 0 && n2 == 2)
 					{
@@ -3620,11 +3618,11 @@ namespace Expression
 					}
 					else if (n1 == 1 && n2 == 0)
 					{
-						v = Data.Value(c,((One)M).Complement(a1, new double[1]{b0}));
+						v = Data.Value(c,M.Complement(a1, new double[1]{b0}));
 					}
 					else if (n1 == 1 && n2 == 1)         
 					{
-						v = Data.Value(c, ((One)M).Complement(a1, b1));
+						v = Data.Value(c, M.Complement(a1, b1));
 					}
 					else if (n1 == 1 && n2 == 2)         
 					{
@@ -3640,7 +3638,7 @@ namespace Expression
 					}
 					else if (n1 == 2 && n2 == 2)         
 					{
-						v = Data.Value(c,((Two)M).Complement(a2, b2));
+						v = Data.Value(c,M.Complement(a2, b2));
 					}
 					else
 					{
@@ -3655,11 +3653,11 @@ namespace Expression
 					n2=this.Data.Value(d,out b0,out b1,out b2);
 					if (n1 == 0 && n2 == 0)
 					{
-						v= this.Data.Value(c,((One)M).Inversion(new double[1]{a0},new double[1]{b0}));
+						v= this.Data.Value(c,M.Inversion(new double[1]{a0},new double[1]{b0}));
 					}
 					else if (n1 == 0 && n2 == 1)
 					{
-						v = Data.Value(c,((One)M).Inversion(new double[1]{a0},b1));
+						v = Data.Value(c,M.Inversion(new double[1]{a0},b1));
 					}
 					else if (n1 == 0 && n2 == 2)
 					{
@@ -3667,11 +3665,11 @@ namespace Expression
 					}
 					else if (n1 == 1 && n2 == 0)
 					{
-						v = Data.Value(c,((One)M).Inversion(a1, new double[1]{b0}));
+						v = Data.Value(c,M.Inversion(a1, new double[1]{b0}));
 					}
 					else if (n1 == 1 && n2 == 1)         
 					{
-						v = Data.Value(c, ((One)M).Inversion(a1, b1));
+						v = Data.Value(c, M.Inversion(a1, b1));
 					}
 					else if (n1 == 1 && n2 == 2)         
 					{
@@ -3687,7 +3685,7 @@ namespace Expression
 					}
 					else if (n1 == 2 && n2 == 2)         
 					{
-						v = Data.Value(c,((Two)M).Inversion(a2, b2));
+						v = Data.Value(c,M.Inversion(a2, b2));
 					}
 					else
 					{
@@ -3702,11 +3700,11 @@ namespace Expression
 					n2=this.Data.Value(d,out b0,out b1,out b2);
 					if (n1 == 0 && n2 == 0)
 					{
-						v= this.Data.Value(c,((One)M).Fre(new double[1]{a0},new double[1]{b0}));
+						v= this.Data.Value(c,M.Fre(new double[1]{a0},new double[1]{b0}));
 					}
 					else if (n1 == 0 && n2 == 1)
 					{
-						v = Data.Value(c,((One)M).Fre(new double[1]{a0},b1));
+						v = Data.Value(c,M.Fre(new double[1]{a0},b1));
 					}
 					else if (n1 == 0 && n2 == 2)
 					{
@@ -3714,11 +3712,11 @@ namespace Expression
 					}
 					else if (n1 == 1 && n2 == 0)
 					{
-						v = Data.Value(c,((One)M).Fre(a1, new double[1]{b0}));
+						v = Data.Value(c,M.Fre(a1, new double[1]{b0}));
 					}
 					else if (n1 == 1 && n2 == 1)         
 					{
-						v = Data.Value(c, ((One)M).Fre(a1, b1));
+						v = Data.Value(c, M.Fre(a1, b1));
 					}
 					else if (n1 == 1 && n2 == 2)         
 					{
@@ -3734,7 +3732,7 @@ namespace Expression
 					}
 					else if (n1 == 2 && n2 == 2)         
 					{
-						v = Data.Value(c,((Two)M).Fre(a2, b2));
+						v = Data.Value(c,M.Fre(a2, b2));
 					}
 					else
 					{
@@ -3749,11 +3747,11 @@ namespace Expression
 					n2=this.Data.Value(d,out b0,out b1,out b2);
 					if (n1 == 0 && n2 == 0)
 					{
-						v= this.Data.Value(c,((One)M).FreRev(new double[1]{a0},new double[1]{b0}));
+						v= this.Data.Value(c,M.FreRev(new double[1]{a0},new double[1]{b0}));
 					}
 					else if (n1 == 0 && n2 == 1)
 					{
-						v = Data.Value(c,((One)M).FreRev(new double[1]{a0},b1));
+						v = Data.Value(c,M.FreRev(new double[1]{a0},b1));
 					}
 					else if (n1 == 0 && n2 == 2)
 					{
@@ -3761,11 +3759,11 @@ namespace Expression
 					}
 					else if (n1 == 1 && n2 == 0)
 					{
-						v = Data.Value(c,((One)M).FreRev(a1, new double[1]{b0}));
+						v = Data.Value(c,M.FreRev(a1, new double[1]{b0}));
 					}
 					else if (n1 == 1 && n2 == 1)         
 					{
-						v = Data.Value(c, ((One)M).FreRev(a1, b1));
+						v = Data.Value(c, M.FreRev(a1, b1));
 					}
 					else if (n1 == 1 && n2 == 2)         
 					{
@@ -3781,7 +3779,7 @@ namespace Expression
 					}
 					else if (n1 == 2 && n2 == 2)         
 					{
-						v = Data.Value(c,((Two)M).FreRev(a2, b2));
+						v = Data.Value(c,M.FreRev(a2, b2));
 					}
 					else
 					{
@@ -4236,7 +4234,7 @@ namespace Expression
 						if (n1== 0) v=c;
 						else if (n1== 1)
 						{
-							v = Data.Value(c,((One)M).Sum(a1) / a1.Length);
+							v = Data.Value(c,M.Sum(a1) / a1.Length);
 						}
 						else if (n1== 2)
 						{
@@ -4253,7 +4251,7 @@ namespace Expression
 						if (n2== 0) v=d;
 						else if (n2== 1)
 						{
-							v = Data.Value(d,((One)M).Sum(b1) / b1.Length);
+							v = Data.Value(d,M.Sum(b1) / b1.Length);
 						}
 						else if (n2== 2)
 						{
@@ -4348,7 +4346,7 @@ namespace Expression
 						{
 							// Geometric mean as the n-th root of the product. For 2 and 8: √16 =
 							// 4.
-							v = Data.Value(c, Math.Pow(((One)M).Mul(a1), 1d/a1.Length));
+							v = Data.Value(c, Math.Pow(M.Mul(a1), 1d/a1.Length));
 						}
 						else if (n1== 2)	
 						{
@@ -4365,7 +4363,7 @@ namespace Expression
 						if (n2== 0) v=d;
 						else if (n2== 1)
 						{
-							v = Data.Value(d, Math.Pow(((One)M).Mul(b1), 1d/b1.Length));
+							v = Data.Value(d, Math.Pow(M.Mul(b1), 1d/b1.Length));
 						}
 						else if (n2== 2)	
 						{
@@ -4406,7 +4404,7 @@ namespace Expression
 						if (n1== 0) v=c;
 						else if (n1== 1)
 						{
-							v = Data.Value(c,((One)M).Sum(a1));
+							v = Data.Value(c,M.Sum(a1));
 						}
 						else if (n1== 2)
 						{
@@ -4423,7 +4421,7 @@ namespace Expression
 						if (n2== 0) v=d;
 						else if (n2== 1)
 						{
-							v = Data.Value(d, ((One)M).Sum(b1));
+							v = Data.Value(d, M.Sum(b1));
 						}
 						else if (n2== 2)
 						{
@@ -4448,7 +4446,7 @@ namespace Expression
 					if (n2<0)
 					{
 						if (n1 == 0) v = c;
-						else if (n1 == 1) v = Data.Value(c, ((One)M).Mul(a1));
+						else if (n1 == 1) v = Data.Value(c, M.Mul(a1));
 						else if (n1 ==2) v = Data.Value(c, M.Mul(a2));
 						else 
 						{
@@ -4459,7 +4457,7 @@ namespace Expression
 					else if (n1 < 0)
 					{
 						if (n2 == 0) v = d;
-						else if (n2 == 1) v = Data.Value(d, ((One)M).Mul(b1));
+						else if (n2 == 1) v = Data.Value(d, M.Mul(b1));
 						else if (n2 ==2) v = Data.Value(d, M.Mul(b2));
 						else 
 						{
@@ -4480,7 +4478,7 @@ namespace Expression
 					if (n2<0)
 					{
 						if (n1 == 0) v = c;
-						else if (n1== 1) v = Data.Value(c, ((One)M).Summation(a1));
+						else if (n1== 1) v = Data.Value(c, M.Summation(a1));
 						else if (n1 ==2) v = Data.Value(c, M.Summation(a2));
 						else 
 						{
@@ -4491,7 +4489,7 @@ namespace Expression
 					else if (n1 < 0)
 					{
 						if (n2 == 0) v = d;
-						else if (n2 == 1) v = Data.Value(d, ((One)M).Summation(b1));
+						else if (n2 == 1) v = Data.Value(d, M.Summation(b1));
 						else if (n2 ==2) v = Data.Value(d, M.Summation(b2));
 						else 
 						{
@@ -4512,7 +4510,7 @@ namespace Expression
 					if (n2<0)
 					{
 						if (n1 == 0) v = c;
-						else if (n1== 1) v = Data.Value(c, ((One)M).Mus(a1));
+						else if (n1== 1) v = Data.Value(c, M.Mus(a1));
 						else if (n1 ==2) v = Data.Value(c, M.Mus(a2));
 						else 
 						{
@@ -4523,7 +4521,7 @@ namespace Expression
 					else if (n1 < 0)
 					{
 						if (n2 == 0) v = d;
-						else if (n2 == 1) v = Data.Value(d, ((One)M).Mus(b1));
+						else if (n2 == 1) v = Data.Value(d, M.Mus(b1));
 						else if (n2 ==2) v = Data.Value(d, M.Mus(b2));
 						else 
 						{
@@ -4607,7 +4605,7 @@ namespace Expression
 					if (n2<0)
 					{
 						if (n1 == 0) v = c;
-						else if (n1 == 1) v = Data.Value(c, ((One)M).Transpose(a1));
+						else if (n1 == 1) v = Data.Value(c, M.Transpose(a1));
 						else if (n1 ==2) v = Data.Value(c, M.Transpose(a2));
 						else 
 						{
@@ -4618,7 +4616,7 @@ namespace Expression
 					else if (n1 < 0)
 					{
 						if (n2 == 0) v = d;
-						else if (n2 == 1) v = Data.Value(d, ((One)M).Transpose(b1));
+						else if (n2 == 1) v = Data.Value(d, M.Transpose(b1));
 						else if (n2 ==2) v = Data.Value(d, M.Transpose(b2));
 						else 
 						{
@@ -4726,7 +4724,7 @@ namespace Expression
 							// Keeps the leading rows of the frequency table up to the first row
 							// whose count falls below the first row's count, so only the rows tied
 							// with it at the top remain. s1 column 1 holds the counts.
-							double [,]s1=((One)M).Frequency(a1,1);
+							double [,]s1=M.Frequency(a1,1);
 							x=s1[0,1];
 							int i1;
 							for (i1=1;i1<=s1.GetUpperBound(0);i1++)
@@ -4765,7 +4763,7 @@ namespace Expression
 						if (n2 == 0) v = d;
 						else if (n2 == 1) 
 						{
-							double [,]s1=((One)M).Frequency(b1,1);
+							double [,]s1=M.Frequency(b1,1);
 							x=s1[0,1];
 							int i1;
 							for (i1=1;i1<=s1.GetUpperBound(0);i1++)
@@ -4913,7 +4911,7 @@ namespace Expression
 						if (n1 == 0) v = c;
 						else if (n1 == 1)	
 						{
-							v = Data.Value(c,((One)M).Reverse(a1));
+							v = Data.Value(c,M.Reverse(a1));
 						}
 						else if (n1 == 2 )
 						{
@@ -4930,7 +4928,7 @@ namespace Expression
 						if (n2 == 0) v = d;
 						else if (n2 == 1) 
 						{
-							v = Data.Value(d,((One)M).Reverse(b1));
+							v = Data.Value(d,M.Reverse(b1));
 						}
 						else if (n2 == 2 ) 
 						{
@@ -4957,7 +4955,7 @@ namespace Expression
 						if (n1 == 0) v = Data.Value(c, 1d / a0);
 						else if (n1 == 1)	
 						{
-							v = Data.Value(c,((One)M).Inverse(a1));
+							v = Data.Value(c,M.Inverse(a1));
 						}
 						else if (n1 == 2 )
 						{
@@ -4974,7 +4972,7 @@ namespace Expression
 						if (n2 == 0) v = Data.Value(d, 1d / b0);
 						else if (n2 == 1) 
 						{
-							v = Data.Value(d,((One)M).Inverse(b1));
+							v = Data.Value(d,M.Inverse(b1));
 						}
 						else if (n2 == 2 ) 
 						{
@@ -5001,7 +4999,7 @@ namespace Expression
 						if (n1 == 0) v = Data.Value(c, 1d / a0);
 						else if (n1 == 1)	
 						{
-							v = Data.Value(c,((One)M).Sum(((One)M).Inverse(a1)));
+							v = Data.Value(c,M.Sum(M.Inverse(a1)));
 						}
 						else if (n1 == 2 )
 						{
@@ -5018,7 +5016,7 @@ namespace Expression
 						if (n2 == 0) v = Data.Value(d, 1d / b0);
 						else if (n2 == 1) 
 						{
-							v = Data.Value(d,((One)M).Sum(((One)M).Inverse(b1)));
+							v = Data.Value(d,M.Sum(M.Inverse(b1)));
 						}
 						else if (n2 == 2 ) 
 						{
@@ -5415,7 +5413,7 @@ namespace Expression
 								v= c;
 							else if ( n1==1 ) 
 							{
-								v=Data.Value(c,((One)M).Col(a1,p,q));
+								v=Data.Value(c,M.Col(a1,p,q));
 							}
 							else if ( n1 == 2 ) 
 							{
@@ -5433,7 +5431,7 @@ namespace Expression
 								v=d;
 							else if ( n2==1 ) 
 							{
-								v=Data.Value(d,((One)M).Col(b1,p,q));
+								v=Data.Value(d,M.Col(b1,p,q));
 							}
 							else if ( n2 == 2 ) 
 							{
@@ -5698,12 +5696,12 @@ namespace Expression
 						}
 						else if (n1==1 && n2==1)
 						{
-							v=Data.Value(c,((One)M).AddRow(a1,b1));
+							v=Data.Value(c,M.AddRow(a1,b1));
 							s=c.ToString()+"["+si+"]"+d.ToString();
 						}
 						else if (n1==1 && n2==2)
 						{
-							v=Data.Value(c,((One)M).AddRow(a1,M.Row(b2,p)));
+							v=Data.Value(c,M.AddRow(a1,M.Row(b2,p)));
 							s=c.ToString()+"["+si+"]"+d.ToString();
 						}
 						else 
@@ -5740,7 +5738,7 @@ namespace Expression
 						}
 						else if (n1==1 && n2==1)
 						{
-							v=Data.Value(c,((One)M).AddRow(a1,b1));
+							v=Data.Value(c,M.AddRow(a1,b1));
 							s=c.ToString()+"["+si+"]"+d.ToString();
 						}
 						else if (n1==1 && n2==2)
@@ -5750,7 +5748,7 @@ namespace Expression
 						}
 						else if (n1==1 && n2==0)
 						{
-							v=Data.Value(c,((One)M).AddRow(a1,this.M.M(a1.Length,b0)));
+							v=Data.Value(c,M.AddRow(a1,this.M.M(a1.Length,b0)));
 							s=c.ToString()+"["+si+"]"+d.ToString();
 						}
 						else if (n1==0 && n2==0)
@@ -5761,7 +5759,7 @@ namespace Expression
 						}
 						else if (n1==0 && n2==1)
 						{
-							v=Data.Value(c,((One)M).AddRow(this.M.M(b1.Length,a0),b1));
+							v=Data.Value(c,M.AddRow(this.M.M(b1.Length,a0),b1));
 							s=c.ToString()+"["+si+"]"+d.ToString();
 						}
 						else if (n1==0 && n2==2)
@@ -5796,7 +5794,7 @@ namespace Expression
 						}
 						else if (n1==2 && n2==1)
 						{
-							v=Data.Value(c,M.AddCol(a2,((One)M).Transpose(b1)));
+							v=Data.Value(c,M.AddCol(a2,M.Transpose(b1)));
 							s=c.ToString()+"["+si+"]"+d.ToString();
 						}
 						else if (n1<0 && n2==2)
@@ -5806,12 +5804,12 @@ namespace Expression
 						}
 						else if (n1==1 && n2==1)
 						{
-							v=Data.Value(c,((One)M).AddCol(a1,new double[1]{b1[p]}));
+							v=Data.Value(c,M.AddCol(a1,new double[1]{b1[p]}));
 							s=c.ToString()+"["+si+"]"+d.ToString();
 						}
 						else if (n1==1 && n2==2)
 						{
-							v=Data.Value(c,((One)M).AddCol(a1,M.Sequence(M.Col(b2,p))));
+							v=Data.Value(c,M.AddCol(a1,M.Sequence(M.Col(b2,p))));
 							s=c.ToString()+"["+si+"]"+d.ToString();
 						}
 						else if (n1==0 && n2==1)
@@ -5821,7 +5819,7 @@ namespace Expression
 						}
 						else if (n1==0 && n2==2)
 						{
-							v=Data.Value(c,((One)M).AddCol(new double[1]{a0},M.Sequence(M.Col(b2,p))));
+							v=Data.Value(c,M.AddCol(new double[1]{a0},M.Sequence(M.Col(b2,p))));
 							s=c.ToString()+"["+si+"]"+d.ToString();
 						}
 						else 
@@ -5848,7 +5846,7 @@ namespace Expression
 						}
 						else if (n1==2 && n2==1)
 						{
-							v=Data.Value(c,M.AddCol(a2,((One)M).Transpose(b1)));
+							v=Data.Value(c,M.AddCol(a2,M.Transpose(b1)));
 							s=c.ToString()+"["+si+"]"+d.ToString();
 						}
 						else if (n1<0 && n2==2)
@@ -5858,17 +5856,17 @@ namespace Expression
 						}
 						else if (n1==1 && n2==1)
 						{
-							v=Data.Value(c,((One)M).AddCol(a1,b1));
+							v=Data.Value(c,M.AddCol(a1,b1));
 							s=c.ToString()+"["+si+"]"+d.ToString();
 						}
 						else if (n1==1 && n2==2)
 						{
-							v=Data.Value(c,((One)M).AddCol(a1,M.Sequence(b2)));
+							v=Data.Value(c,M.AddCol(a1,M.Sequence(b2)));
 							s=c.ToString()+"["+si+"]"+d.ToString();
 						}
 						else if (n1==0 && n2==1)
 						{
-							v=Data.Value(c,((One)M).AddCol(new double[1]{a0},b1));
+							v=Data.Value(c,M.AddCol(new double[1]{a0},b1));
 							s=c.ToString()+"["+si+"]"+d.ToString();
 						}
 						else if (n1==0 && n2==2)
@@ -6090,7 +6088,7 @@ namespace Expression
 					n=this.Data.Value(new double[2]{x,SortType});
 				else if(c == 1)
 				{
-					b2=((One)M).Frequency(a1,SortType);
+					b2=M.Frequency(a1,SortType);
 					n=this.Data.Value(a,b2);
 				}
 				else if(c == 2)
@@ -6109,7 +6107,7 @@ namespace Expression
 					n=this.Data.Value(new double[2]{y,SortType});
 				else if(d == 1)
 				{
-					b2=((One)M).Frequency(b1,SortType);
+					b2=M.Frequency(b1,SortType);
 					n=this.Data.Value(b,b2);
 				}
 				else if(d == 2)
@@ -6147,7 +6145,7 @@ namespace Expression
 				if(n1 == 0) rs=x;
 				else if(n1 == 1)
 				{
-					x = ((One)M).Sum(a1) / a1.Length;
+					x = M.Sum(a1) / a1.Length;
 					rs=0;
 					foreach(double xi in a1)
 					{
@@ -6178,7 +6176,7 @@ namespace Expression
 				if(n2 == 0) rs =y;
 				else if(n2 == 1)
 				{
-					x = ((One)M).Sum(b1) / b1.Length;
+					x = M.Sum(b1) / b1.Length;
 					foreach(double xi in b1)
 					{
 						y=xi;
