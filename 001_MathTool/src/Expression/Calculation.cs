@@ -171,11 +171,11 @@ namespace Expression
                         }
                         else if (n == 1)
                         {
-                            a = this.Data.Value(fv, (double)this.a1.Length);
+                            a = this.Data.Value(fv, this.a1.Length);
                         }
                         else if (n == 2)
                         {
-                            a = this.Data.Value(fv, (double)this.a2.Length);
+                            a = this.Data.Value(fv, this.a2.Length);
                         }else
                         {
                             err = "n()函数里的数据非法";
@@ -1192,7 +1192,7 @@ namespace Expression
                                 double[] darr = new double[Convert.ToInt16(this.a1[0])];
                                 for (int i = 1; i <= Convert.ToInt16(this.a1[0]); i++)
                                 {
-                                    darr[i - 1] = Convert.ToDouble(i);
+                                    darr[i - 1] = i;
                                 }
                                 a = this.Data.Value(fv, darr);
                                 break;
@@ -1209,7 +1209,7 @@ namespace Expression
             }
             catch (Exception e)
             {
-                err = e.Message.ToString();
+                err = e.Message;
             }
 			 return a;
 		}
@@ -4637,8 +4637,8 @@ namespace Expression
 					if (n2<0)
 					{
 						if (n1 == 0) v = Data.Value(c,1d);
-						else if ( n1 == 1) v = Data.Value(c,(double)a1.Length);
-						else if (n1 == 2 ) v = Data.Value(c,(double)a2.Length);
+						else if ( n1 == 1) v = Data.Value(c,a1.Length);
+						else if (n1 == 2 ) v = Data.Value(c,a2.Length);
 						else 
 						{
 							err = "错误！运算符 [n] 附近有语法错误,缺少操作数";
@@ -4648,8 +4648,8 @@ namespace Expression
 					else if (n1 < 0)
 					{
 						if (n2 == 0 ) v = Data.Value(d,1d);
-						else if ( n2 == 1) v = Data.Value(d,(double)b1.Length);
-						else if (n2 == 2 ) v = Data.Value(d,(double)b2.Length);
+						else if ( n2 == 1) v = Data.Value(d,b1.Length);
+						else if (n2 == 2 ) v = Data.Value(d,b2.Length);
 						else 
 						{
 							err = "错误！运算符 [n] 附近有语法错误,缺少操作数";
@@ -5087,7 +5087,7 @@ namespace Expression
 						if (n1 == 0) v = Data.Value(c,1d);
 						else if (n1 == 1)	
 						{
-							v = Data.Value(c,a1.Length + 0d);
+							v = Data.Value(c,a1.Length);
 						}
 						else if (n1 == 2 )
 						{
@@ -5104,7 +5104,7 @@ namespace Expression
 						if (n2 == 0) v = Data.Value(d,1d);
 						else if (n2 == 1) 
 						{
-							v = Data.Value(d,b1.Length + 0d);
+							v = Data.Value(d,b1.Length);
 						}
 						else if (n2 == 2 ) 
 						{
