@@ -643,11 +643,9 @@ namespace Expression
                         // Sample variance, dividing by n-1. For 2,4,6: the mean is 4, the squared
                         // deviations sum to 8, and 8/2 = 4. A single value gives 0/0.
                         this.a0 = M.Sum(this.a1) / this.a1.Length;
-                        double x;
                         this.b0 = 0;
-                        foreach (double i in this.a1)
+                        foreach (double x in this.a1)
                         {
-                            x = i;
                             this.b0 += Math.Pow((x - a0), 2);
                         }
                         this.a0 = this.b0 / (this.a1.Length - 1);
@@ -666,9 +664,8 @@ namespace Expression
                         }
                         this.a0 = M.Sum(this.a1) / this.a1.Length;
                         this.b0 = 0;
-                        foreach (double i in this.a1)
+                        foreach (double x in this.a1)
                         {
-                            x = i;
                             this.b0 += Math.Pow((x - a0), 2);
                         }
                         this.a0 = this.b0 / (this.a1.Length - 1);
@@ -4282,8 +4279,7 @@ namespace Expression
 							// 3/(1+0.5+0.25) = 1.714….
 							foreach(double xi in a1)
 							{
-								x=xi;
-								b0+=1 / x;
+								b0+=1 / xi;
 							}
 							v = Data.Value(c, a1.Length / b0);
 						}
@@ -4291,8 +4287,7 @@ namespace Expression
 						{
 							foreach(double xi in a2)
 							{
-								x=xi;
-								b0+=1 / x;
+								b0+=1 / xi;
 							}
 							v = Data.Value(c,a2.Length / b0);
 						}
@@ -4309,8 +4304,7 @@ namespace Expression
 						{
 							foreach(double xi in b1)
 							{
-								x=xi;
-								b0+=1 / x;
+								b0+=1 / xi;
 							}
 							v = Data.Value(d,b1.Length / b0);
 						}
@@ -4318,8 +4312,7 @@ namespace Expression
 						{
 							foreach(double xi in b2)
 							{
-								x=xi;
-								b0+=1 / x;
+								b0+=1 / xi;
 							}
 							v = Data.Value(d,b2.Length / b0);
 						}
@@ -6149,8 +6142,7 @@ namespace Expression
 					rs=0;
 					foreach(double xi in a1)
 					{
-						y=xi;
-						rs+=Math.Pow((y - x), 2);
+						rs+=Math.Pow((xi - x), 2);
 					}
 					rs=rs / (a1.Length - 1);
 				}
@@ -6159,8 +6151,7 @@ namespace Expression
 					x = M.Sum(a2) / a2.Length;
 					foreach(double xi in a2)
 					{
-						y=xi;
-						rs+=Math.Pow((y - x), 2);
+						rs+=Math.Pow((xi - x), 2);
 					}
 					rs=rs / (a2.Length - 1);
 				}
@@ -6179,8 +6170,7 @@ namespace Expression
 					x = M.Sum(b1) / b1.Length;
 					foreach(double xi in b1)
 					{
-						y=xi;
-						rs+=Math.Pow((y - x), 2);
+						rs+=Math.Pow((xi - x), 2);
 					}
 					rs=rs / (b1.Length - 1);
 				}
@@ -6189,8 +6179,7 @@ namespace Expression
 					x = M.Sum(b2) / b2.Length;
 					foreach(double xi in b2)
 					{
-						y=xi;
-						rs+=Math.Pow((y - x), 2);
+						rs+=Math.Pow((xi - x), 2);
 					}
 					rs=rs / (b2.Length - 1);
 				}
