@@ -1776,8 +1776,7 @@ namespace Expression
 		/// </summary>
 		protected bool array(ref string s)//处理s中的数列与矩阵
 		{
-			string si=s;
-			int i = si.IndexOfAny(new char[] { ',', ';' });
+			int i = s.IndexOfAny(new char[] { ',', ';' });
 			if (i < 0)
 			{
 				return true;
@@ -3168,7 +3167,7 @@ namespace Expression
 			if (n1 == 0)
 			{
 				// b0 = 1 makes this the product from a down to 1: 5! = 5·4·3·2·1 = 120.
-				return c = this.Data.Value(a, this.factorial(this.a0, this.b0));
+				return this.Data.Value(a, this.factorial(this.a0, this.b0));
 
 			}
 			else
@@ -3249,7 +3248,7 @@ namespace Expression
 				{
 					this.b1[i] = this.summation(this.a0, this.b1[i]);
 				}
-				return c = Data.Value(a, this.b1);
+				return Data.Value(a, this.b1);
 			}
 			else if (n1 == 0 && n2 == 2)
 			{
