@@ -1221,8 +1221,6 @@ namespace Expression
 			}
 			else
 			{
-				StringBuilder sb = new StringBuilder();
-				int len = s.Length;
 				// IndexOf returns -1 when no ')' follows, which is the only way j can be below i.
 				int j = s.IndexOf(')', i);
 				if(j<i)
@@ -1611,7 +1609,6 @@ namespace Expression
 			}
 			else
 			{
-				char ci = s[i];
 				int c = this.geta(i, s);
 				int d = this.getb(i, s);
 				string sj = "";
