@@ -540,17 +540,17 @@ namespace Expression
                         // Seeded from the clock's tick count cast to int. Each element becomes a
                         // rounded random number between 0 and 10^x, so an input of 2 gives a value
                         // from 0 to 100.
-                        Random rad = new Random((int)DateTime.Now.Ticks);
+                        Random random = new Random((int)DateTime.Now.Ticks);
                         if (n == 0)
                         {
-                            c = Math.Round(rad.NextDouble() * (Math.Pow(10, this.a0)));
+                            c = Math.Round(random.NextDouble() * (Math.Pow(10, this.a0)));
                             a = this.Data.Value(fv, c);
                         }
                         else if (n == 1)
                         {
                             for (int i = 0; i < this.a1.Length; i++)
                             {
-                                this.a1[i] = Math.Round(rad.NextDouble() * (Math.Pow(10, this.a1[i])));
+                                this.a1[i] = Math.Round(random.NextDouble() * (Math.Pow(10, this.a1[i])));
                             }
                             a = this.Data.Value(fv, this.a1);
                         }
@@ -560,7 +560,7 @@ namespace Expression
                             {
                                 for (int j = 0; j <= this.a2.GetUpperBound(1); j++)
                                 {
-                                    this.a2[i , j] = Math.Round(rad.NextDouble() * (Math.Pow(10, this.a2[i , j])));
+                                    this.a2[i , j] = Math.Round(random.NextDouble() * (Math.Pow(10, this.a2[i , j])));
                                 }
                             }
                             a = this.Data.Value(fv, this.a2);
