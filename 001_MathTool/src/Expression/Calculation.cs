@@ -5985,11 +5985,11 @@ namespace Expression
 				int x = si.Calculation(ref s);
 				if ( x >= 0 )
 				{
-					double itmp;
-					x=si.Exp.Data.Value(out itmp);
+					double value;
+					x=si.Exp.Data.Value(out value);
 					if (x==0)
 					{
-						c = Convert.ToInt16(Math.Floor(itmp));
+						c = Convert.ToInt16(Math.Floor(value));
 						if (c<0) c=0;
 					}
 				}
@@ -6003,29 +6003,29 @@ namespace Expression
 		/// </summary>
 		private double factorial(double a,double b)	//连续乘积
 		{
-			double tmp = a;
+			double product = a;
 			double i;
 			if ( a < b )
 			{
-				if ( tmp == 0 ) tmp = 1;
+				if ( product == 0 ) product = 1;
 				for (i = a + 1; i <= b; i++)
 				{
-					if (i != 0) tmp *= i;
+					if (i != 0) product *= i;
 				}
 			}
 			else if ( a > b )
 			{
-				if ( tmp == 0 ) tmp = -1;
+				if ( product == 0 ) product = -1;
 				for (i = a - 1; i >= b; i--)
 				{
-					if(i != 0) tmp *= i;
+					if(i != 0) product *= i;
 				}
 			}
 			else
 			{
-				tmp = a * b ;
+				product = a * b ;
 			}
-			return tmp;
+			return product;
 		}
 		/// <summary>
 		/// Running sum from a to b in either direction: (1,4) gives 10. Equal bounds return a+b, so
@@ -6033,28 +6033,28 @@ namespace Expression
 		/// </summary>
 		private double summation(double a,double b)	//求和
 		{
-			double tmp=0,i=0;
+			double sum=0,i=0;
 			if ( a < b )
 			{
-				tmp = a;
+				sum = a;
 				for (i = a + 1; i <= b; i++)
 				{
-					tmp += i;
+					sum += i;
 				}
 			}
 			else if ( a > b )
 			{
-				tmp=a;
+				sum=a;
 				for (i = a - 1; i >= b; i--)
 				{
-					tmp += i;
+					sum += i;
 				}
 			}
 			else
 			{
-				tmp = a + b;
+				sum = a + b;
 			}
-			return tmp;
+			return sum;
 		}
 		/// <summary>
 		/// Frequency table for the [^] operators. SortType is passed through to M.Frequency. A lone
