@@ -5980,13 +5980,13 @@ namespace Expression
 			}
 			catch
 			{
-				Operation si=new Operation();
-				si.DataTmp=datatmp;
-				int x = si.Calculation(ref s);
+				Operation op=new Operation();
+				op.DataTmp=datatmp;
+				int x = op.Calculation(ref s);
 				if ( x >= 0 )
 				{
 					double value;
-					x=si.Exp.Data.Value(out value);
+					x=op.Exp.Data.Value(out value);
 					if (x==0)
 					{
 						c = Convert.ToInt16(Math.Floor(value));
