@@ -1231,11 +1231,10 @@ namespace Expression
 				string si = s.Substring(i + 1, j - i - 1);
 				if (this.abs(ref si))
 				{
-					string si1 = s.Substring(i, j - i + 1);
 					// Replace swaps every occurrence of the same bracket text at once. Equal text
 					// gives the same result, so this stays consistent. Recursion repeats until no
 					// '(' is left.
-					s = s.Replace(si1, si);
+					s = s.Replace(s.Substring(i, j - i + 1), si);
 					return this.bracket(ref s);
 				}
 				else
@@ -1330,8 +1329,7 @@ namespace Expression
 					if (!this.power(ref sj)) return false;
 					int op = Convert.ToInt32(sj);
 					op = this.Abs(op);
-					string sj1 = s.Substring(i, j - i + 1);
-					s = s.Replace(sj1, op.ToString());
+					s = s.Replace(s.Substring(i, j - i + 1), op.ToString());
 				}
 				return this.abs(ref s);
 			}
