@@ -264,20 +264,20 @@ namespace MathTool
 		/// Uses the same combinations as Comm2 but ignores positions, giving one value histogram
 		/// for the whole series.
 		/// </summary>
-		public int Comm2_2()
+		public int Comm2ByValue()
 		{
-			CData_2.Clear();
+			CDataByValue.Clear();
 			for (int i = 0; i < total; i++) {
 				for (int l = i; l < total; l++) {
 					double V=data[i]+data[l];
-					setdata_2(V);
+					setdataByValue(V);
 				}
 			}
-			return CData_2.Count;
+			return CDataByValue.Count;
 		}
-		public int Comm3_2()
+		public int Comm3ByValue()
 		{
-			CData_2.Clear();
+			CDataByValue.Clear();
 			for (int i = 0; i < total; i++) {
 				for (int l = i; l < total; l++) {
 					double V=data[i]+data[l];
@@ -285,20 +285,20 @@ namespace MathTool
 						if(j!=i && j!=l)
 						{
 							double V2=V-data[j];
-							setdata_2(V2);
+							setdataByValue(V2);
 						}
 					}
 				}
 			}
-			return CData_2.Count;
+			return CDataByValue.Count;
 		}
-		public int Comm5_2()
+		public int Comm5ByValue()
 		{
 			if(total<5){
 				System.Windows.Forms.MessageBox.Show("需要5个以上数据!");
 				return -1;
 			}
-			CData_2.Clear();
+			CDataByValue.Clear();
 			for (int i = 0; i < total; i++) {
 				for (int l = i; l < total; l++) {
 					double V=data[i]+data[l];
@@ -312,7 +312,7 @@ namespace MathTool
 									if(k!=i && k!=l && k!=j)
 									{
 										double V2=V23-data[k];
-										setdata_2(V2);
+										setdataByValue(V2);
 									}
 								}
 							}
@@ -320,15 +320,15 @@ namespace MathTool
 					}
 				}
 			}
-			return CData_2.Count;
+			return CDataByValue.Count;
 		}
-		public int Comm7_2()
+		public int Comm7ByValue()
 		{
 			if(total<7){
 				System.Windows.Forms.MessageBox.Show("需要7个以上数据!");
 				return -1;
 			}
-			CData_2.Clear();
+			CDataByValue.Clear();
 			for (int i = 0; i < total; i++) {
 				for (int l = i; l < total; l++) {
 					double V=data[i]+data[l];
@@ -348,7 +348,7 @@ namespace MathTool
 												if(r!=i && r!=l && r!=z && r!=j)
 												{
 													double V2345=V234-data[r];
-													setdata_2(V2345);
+													setdataByValue(V2345);
 												}	
 											}
 										}
@@ -359,41 +359,41 @@ namespace MathTool
 					}
 				}
 			}
-			return CData_2.Count;
+			return CDataByValue.Count;
 		}
 		/// <summary>
-		/// Value-to-count histogram shared by the Comm*_2 methods.
+		/// Value-to-count histogram shared by the Comm*ByValue methods.
 		/// </summary>
-		private Dictionary<double,int> CData_2=new Dictionary<double, int>();
+		private Dictionary<double,int> CDataByValue=new Dictionary<double, int>();
 		/// <summary>
 		/// Applies the same merge rule as setdata, in a single flat histogram.
 		/// </summary>
-		private void setdata_2(double V) {
+		private void setdataByValue(double V) {
 			if(V<0)return;
 			bool b=false;
 			double d=V;
 			int cou=1;
-			foreach (var item in CData_2.Keys) {
+			foreach (var item in CDataByValue.Keys) {
 				double a=(double)item;
 				if(Math.Abs(a-V)<=round){
 					d=a;
-					cou+=CData_2[a];
+					cou+=CDataByValue[a];
 					b=true;
 					break;
 				}
 			}
 			if(b)
 			{
-				CData_2.Remove(d);
+				CDataByValue.Remove(d);
 				V=Math.Round((d+V)/2,2);
 			}else
 			{
 				V=Math.Round(V, 2);
 			}
-			if(CData_2.ContainsKey(V)){
-				CData_2[V]=CData_2[V]+cou;
+			if(CDataByValue.ContainsKey(V)){
+				CDataByValue[V]=CDataByValue[V]+cou;
 			}else{
-				CData_2.Add(V,cou);
+				CDataByValue.Add(V,cou);
 			}
 		}
 		
@@ -401,7 +401,7 @@ namespace MathTool
 		/// Returns each data value (rounded to 2 decimals) with its count first. Then it adds the
 		/// most frequent remaining bins, up to 100 entries in total.
 		/// </summary>
-		public Dictionary<double,int> Value_2(){
+		public Dictionary<double,int> ValueCounts(){
 			Dictionary<double,int> cd=new Dictionary<double, int>();
 			int i;
 			double M;
@@ -412,15 +412,15 @@ namespace MathTool
 				// Only the first matching bin is credited, and it is then removed, so a later
 				// nearby data value gets another bin or 0. When nothing matches, Remove finds no
 				// key and num stays 0.
-				foreach (var item in CData_2.Keys) {
+				foreach (var item in CDataByValue.Keys) {
 					double p=(double)item;
 					if(Math.Abs(T-p)<=round){
-						num=CData_2[p];
+						num=CDataByValue[p];
 						T=p;
 						break;
 					}
 				}
-				CData_2.Remove(T);
+				CDataByValue.Remove(T);
 				if(!cd.ContainsKey(M)){
 					cd.Add(M,num);
 				}else{
@@ -430,14 +430,14 @@ namespace MathTool
 			
 			// Every pass removes the highest-count bin, so the loop ends even when that bin is not
 			// added.
-			while(CData_2.Count>0 && cd.Count<100)
+			while(CDataByValue.Count>0 && cd.Count<100)
 			{
 				M=0;
 				i=0;
-				foreach (var item in CData_2.Keys) {
+				foreach (var item in CDataByValue.Keys) {
 					double T=(double)item;
-					if(i<CData_2[T]){
-						i=CData_2[T];
+					if(i<CDataByValue[T]){
+						i=CDataByValue[T];
 						M=T;
 					}
 				}
@@ -451,7 +451,7 @@ namespace MathTool
 				}else{
 					cd.Add(M,i);
 				}
-				CData_2.Remove(M);
+				CDataByValue.Remove(M);
 			}
 			return cd;
 		}

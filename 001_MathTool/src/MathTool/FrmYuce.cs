@@ -141,14 +141,14 @@ namespace MathTool {
 				if (chkValue.Checked) {
 					// By value: each value with its count, no chart.
 					switch (k) {
-						case 0: r = cm.Comm2_2(); break;
-						case 1: r = cm.Comm3_2(); break;
-						case 2: r = cm.Comm5_2(); break;
-						default: r = cm.Comm7_2(); break;
+						case 0: r = cm.Comm2ByValue(); break;
+						case 1: r = cm.Comm3ByValue(); break;
+						case 2: r = cm.Comm5ByValue(); break;
+						default: r = cm.Comm7ByValue(); break;
 					}
 					if (r < 0) continue;
-					CommData_2 cd2 = new CommData_2();
-					cd2.Y = cm.Value_2();
+					CommDataByValue cd2 = new CommDataByValue();
+					cd2.Y = cm.ValueCounts();
 					txt += cb[k].Text + "可公度数值统计\r\n";
 					foreach (KeyValuePair<double, int> kv in cd2.Y) {
 						// A time or date is written as CommImg writes it.

@@ -2,10 +2,10 @@ namespace MathTool
 {
 	using System.Collections.Generic;
 	
-	class CommData_2
+	class CommDataByValue
 	{
 		/// <summary>
-		/// Y has the same value-to-count shape that Comm.Value_2 returns.
+		/// Y has the same value-to-count shape that Comm.ValueCounts returns.
 		/// </summary>
 		public Dictionary<double, int> Y = new Dictionary<double, int>();
 		public bool Show=true;
