@@ -197,15 +197,13 @@ namespace MathTool
 			num=0;
 			if(index<total){
 				T=this.data[index];
-				foreach (var item in this.CommData[index].Keys) {
-					double p=(double)item;
+				foreach (double p in this.CommData[index].Keys) {
 					if(Math.Abs(p-T)<=round){
 						num=num+this.CommData[index][p];
 					}
 				}
 			}else{
-				foreach (var item in this.CommData[index].Keys) {
-					double p=(double)item;
+				foreach (double p in this.CommData[index].Keys) {
 					if(this.CommData[index][p]>num){
 						T=p;
 						num=this.CommData[index][p];
@@ -224,8 +222,7 @@ namespace MathTool
 				double d=V;
 				// Only the first bin within Round absorbs V, so which bin that is depends on
 				// dictionary enumeration order.
-				foreach (var item in this.CommData[T].Keys) {
-					double a=(double)item;
+				foreach (double a in this.CommData[T].Keys) {
 					if(Math.Abs(a-V)<=round){
 						d=a;
 						cou+=this.CommData[T][a];
@@ -373,8 +370,7 @@ namespace MathTool
 			bool b=false;
 			double d=V;
 			int cou=1;
-			foreach (var item in CDataByValue.Keys) {
-				double a=(double)item;
+			foreach (double a in CDataByValue.Keys) {
 				if(Math.Abs(a-V)<=round){
 					d=a;
 					cou+=CDataByValue[a];
@@ -412,8 +408,7 @@ namespace MathTool
 				// Only the first matching bin is credited, and it is then removed, so a later
 				// nearby data value gets another bin or 0. When nothing matches, Remove finds no
 				// key and num stays 0.
-				foreach (var item in CDataByValue.Keys) {
-					double p=(double)item;
+				foreach (double p in CDataByValue.Keys) {
 					if(Math.Abs(T-p)<=round){
 						num=CDataByValue[p];
 						T=p;
@@ -434,8 +429,7 @@ namespace MathTool
 			{
 				M=0;
 				i=0;
-				foreach (var item in CDataByValue.Keys) {
-					double T=(double)item;
+				foreach (double T in CDataByValue.Keys) {
 					if(i<CDataByValue[T]){
 						i=CDataByValue[T];
 						M=T;
