@@ -191,22 +191,22 @@ namespace MathTool
 		/// real value and sums the counts of bins within Round of it. Beyond the data, it returns
 		/// the bin with the highest count; on a tie the first one found wins.
 		/// </summary>
-		public double Value(int index,out int num)
+		public double Value(int index,out int count)
 		{
 			double T=0;
-			num=0;
+			count=0;
 			if(index<total){
 				T=this.data[index];
 				foreach (double p in this.CommData[index].Keys) {
 					if(Math.Abs(p-T)<=round){
-						num=num+this.CommData[index][p];
+						count=count+this.CommData[index][p];
 					}
 				}
 			}else{
 				foreach (double p in this.CommData[index].Keys) {
-					if(this.CommData[index][p]>num){
+					if(this.CommData[index][p]>count){
 						T=p;
-						num=this.CommData[index][p];
+						count=this.CommData[index][p];
 					}
 				}
 			}
@@ -402,24 +402,24 @@ namespace MathTool
 			int i;
 			double M;
 			for (i = 0; i < total; i++) {
-				int num=0;
+				int count=0;
 				M=Math.Round(data[i],2);
 				double T=data[i];
 				// Only the first matching bin is credited, and it is then removed, so a later
 				// nearby data value gets another bin or 0. When nothing matches, Remove finds no
-				// key and num stays 0.
+				// key and count stays 0.
 				foreach (double p in CDataByValue.Keys) {
 					if(Math.Abs(T-p)<=round){
-						num=CDataByValue[p];
+						count=CDataByValue[p];
 						T=p;
 						break;
 					}
 				}
 				CDataByValue.Remove(T);
 				if(!cd.ContainsKey(M)){
-					cd.Add(M,num);
+					cd.Add(M,count);
 				}else{
-					cd[M]=cd[M]+num;
+					cd[M]=cd[M]+count;
 				}
 			}
 			
