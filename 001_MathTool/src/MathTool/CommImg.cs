@@ -84,7 +84,7 @@ namespace MathTool
 			max=D[Count];
 			min=D[0];
 			a = D[Count] == D[0] ? 0 : 2 / (D[Count] - D[0]);
-			b = D[Count] == D[0] ? 1 : Convert.ToDouble(D[Count] + D[0]) / Convert.ToDouble(D[Count] - D[0]) + 1;
+			b = D[Count] == D[0] ? 1 : (D[Count] + D[0]) / (D[Count] - D[0]) + 1;
 		}
 		private void Max(int[] DD){
 			int[] D=(int[])DD.Clone();
@@ -173,8 +173,7 @@ namespace MathTool
 			i=0;
 			double[] rowin=new double[rowindex.Count];
 			foreach (var item in rowindex.Keys) {
-				double p=(double)item;
-				rowin[i]=p;
+				rowin[i]=item;
 				i++;
 			}
 			this.Max(colin);//计算绘图比例，原心
@@ -217,8 +216,7 @@ namespace MathTool
 			// Rescales to the values for the second pass. The grid already drawn keeps its count
 			// labels; value labels go on the right side.
 			this.Max(rowin);
-			foreach (CommData it in data.Values) {
-				CommData item=it;
+			foreach (CommData item in data.Values) {
 				if(item.Show)
 				{
 					len=item.T.Count;
@@ -318,8 +316,7 @@ namespace MathTool
 			i=0;
 			double[] rowin=new double[rowindex.Count];
 			foreach (var item in rowindex.Keys) {
-				double p=(double)item;
-				rowin[i]=p;
+				rowin[i]=item;
 				i++;
 			}
 			this.Max(colin);//计算绘图比例，原心
