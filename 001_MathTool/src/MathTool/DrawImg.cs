@@ -133,20 +133,18 @@ namespace MathTool
             for (int i = 0; i < dt.Value.Count; i++)
             {
                 double d = dt.Value[i];
-                // Here minValue ends up as the largest value and maxValue as the smallest, which
-                // is why they are stored crosswise below.
-                if (minValue < d)
-                {
-                    minValue = d;
-                }
-                else if (maxValue > d)
+                if (maxValue < d)
                 {
                     maxValue = d;
                 }
+                else if (minValue > d)
+                {
+                    minValue = d;
+                }
             }
 
-            dt.Max = minValue;
-            dt.Min = maxValue;
+            dt.Max = maxValue;
+            dt.Min = minValue;
         }
 
         public void Hide()
