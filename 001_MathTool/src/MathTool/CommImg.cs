@@ -121,8 +121,8 @@ namespace MathTool
 		private void DrawXY()
 		{
 			this.setColor(System.Drawing.Color.Gray);
-			this.g.DrawLine(pen, new Point(30, h), new Point(w, h));
-			this.g.DrawLine(pen, new Point(30, 30), new Point(30, h));
+			this.g.DrawLine(pen, new Point(left, h), new Point(w, h));
+			this.g.DrawLine(pen, new Point(left, 30), new Point(left, h));
 			this.g.DrawString("→", new Font("", 12), brush, w-20, h -9);
 			this.g.DrawString("↑", new Font("", 12), brush, 19, 25);
 		}

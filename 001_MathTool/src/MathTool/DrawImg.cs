@@ -300,8 +300,8 @@ namespace MathTool
                     int wy = h;
 
                     //x,y坐标
-                    g.DrawLine(pen, new Point(30, wy), new Point(w - 40, wy));//x 轴 30
-                    g.DrawLine(pen, new Point(30, 10), new Point(left, wy));// Y轴 30
+                    g.DrawLine(pen, new Point(left, wy), new Point(w - 40, wy));//x 轴 30
+                    g.DrawLine(pen, new Point(left, 10), new Point(left, wy));// Y轴 30
                     g.DrawString("→", new Font("", 12), brush, w - 50, wy - 9);
                     g.DrawString("↑", new Font("", 12), brush, left-11, 10);
                     break;
