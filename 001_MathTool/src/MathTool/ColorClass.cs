@@ -7,11 +7,11 @@ namespace MathTool
         /// <summary>
         /// Maps a series number to its chart colour; any value outside 0 to 20 is drawn grey.
         /// </summary>
-        public Color getColor(int color)
+        public Color getColor(int index)
         {
             Color colorValue = Color.Black;
 
-            switch (color)
+            switch (index)
             {
                 case 0:
                     colorValue = Color.Gold;
