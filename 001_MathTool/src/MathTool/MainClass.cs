@@ -212,7 +212,7 @@ namespace MathTool
         protected void SetFunc(int fn)
         {
             Db.Cmd("select parm,expression from CustomFunc where id=" + fn);
-            int v = Db.DataTable(ref DT);
+            Db.DataTable(ref DT);
             // Row 0 must exist; the stored body is split into lines on CRLF or LF (a TextBox on Mono gives LF).
             string funtend = DT.Rows[0][1].ToString();
             Regex regex = new Regex("\\r?\\n", RegexOptions.Compiled);
@@ -260,10 +260,9 @@ namespace MathTool
             //字符串全角至半角转换
             s = FormatNumString(s);
 
-            string temp = s;
             // Input with no '-' or ':' is read as bare numbers; any other character ends a number,
             // so "1,2.5 3" gives {0:1, 1:2.5, 2:3}.
-            if (temp.IndexOfAny(new char[] { '-', ':' }) < 0)
+            if (s.IndexOfAny(new char[] { '-', ':' }) < 0)
             {
                 //纯数据
                 int k = 0;
