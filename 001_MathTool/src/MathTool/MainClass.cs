@@ -214,10 +214,10 @@ namespace MathTool
             Db.Cmd("select parm,expression from CustomFunc where id=" + fn);
             Db.DataTable(ref DT);
             // Row 0 must exist; the stored body is split into lines on CRLF or LF (a TextBox on Mono gives LF).
-            string funtend = DT.Rows[0][1].ToString();
+            string body = DT.Rows[0][1].ToString();
             Regex regex = new Regex("\\r?\\n", RegexOptions.Compiled);
 
-            string[] s = regex.Split(funtend);
+            string[] s = regex.Split(body);
             Dictionary<int, String> dcfun = new Dictionary<int, string>();
             // Key 0 holds the parameter list; the remaining keys are the body lines with "//"
             // lines dropped, renumbered from 1.
