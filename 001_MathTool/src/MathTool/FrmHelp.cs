@@ -49,10 +49,10 @@ namespace MathTool
         {
 
             // Keeps the form at least 728 by 480. A width or height of zero is left unchanged.
-            int ClientWidth = this.Width;
-            int ClientHeight = this.Height;
-            if (ClientWidth > 0 && ClientWidth < 728) this.Width = 728;
-            if (ClientHeight > 0 && ClientHeight < 480) this.Height = 480;
+            int w = this.Width;
+            int h = this.Height;
+            if (w > 0 && w < 728) this.Width = 728;
+            if (h > 0 && h < 480) this.Height = 480;
 
             
         }
