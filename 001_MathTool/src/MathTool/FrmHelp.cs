@@ -209,7 +209,7 @@ namespace MathTool
             // Search results form a flat list with no category nodes, so root lines are turned
             // off.
             TvHelp.ShowRootLines = false;
-            int nn=0;
+            int found=0;
             int i, j;
             string stitle;
             // Doubling single quotes keeps the typed term inside the SQL string literal.
@@ -231,9 +231,9 @@ namespace MathTool
                     TvHelp.Nodes.Add(new TreeNode(stitle));
                     i++;
                 }
-                // nn counts rows, not titles, so it can be larger than the number of distinct
+                // found counts rows, not titles, so it can be larger than the number of distinct
                 // titles in Info.
-                nn += j;
+                found += j;
             }
 
             Db.Cmd("select [id],[title],[exp] from [Operation] where (title like '%" + key + "%') OR (txt like '%" + key + "%') OR (exp like '%" + key + "%')");
@@ -252,7 +252,7 @@ namespace MathTool
                     TvHelp.Nodes.Add(new TreeNode(stitle));
                     i++;
                 }
-                nn += j;
+                found += j;
             }
             Db.Cmd("select [id],[title],[exp] from [Const] where (title like '%" + key + "%') OR (txt like '%" + key + "%') OR (exp like '%" + key + "%')");
             j = Db.DataTable(ref DT);
@@ -270,7 +270,7 @@ namespace MathTool
                     TvHelp.Nodes.Add(new TreeNode(stitle));
                     i++;
                 }
-                nn += j;
+                found += j;
             }
 
             // useinfo is searched only in title and txt.
@@ -290,11 +290,11 @@ namespace MathTool
                     TvHelp.Nodes.Add(new TreeNode(stitle));
                     i++;
                 }
-                nn += j;
+                found += j;
             }
-            if (nn > 0)
+            if (found > 0)
             {
-                RtHelp.Text = "找到与 " + title + " 相关主题 " + nn.ToString() + " 条";
+                RtHelp.Text = "找到与 " + title + " 相关主题 " + found.ToString() + " 条";
             }
             else 
             {
