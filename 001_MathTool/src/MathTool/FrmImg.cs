@@ -123,9 +123,7 @@ namespace MathTool {
 		void btDraw_Click(object sender, EventArgs e) {
 			string fx = txtImg.Text;
 			if (fx.Length > 0) {
-				int index;
-				foreach (int k in dw.Index) {
-					index = k;
+				foreach (int index in dw.Index) {
 					// The duplicate check compares the raw typed text, which is also what dw.Data
 					// stores below.
 					if (dw.GetData(index).Txt == fx) {
@@ -152,8 +150,7 @@ namespace MathTool {
 				if (dt.Count > 0) {
 					int Len = dt.Count, i = 0;
 					double[] xd = new double[Len], yd = new double[Len];
-					foreach (double kv in dt.Keys) {
-						double dx = (double)kv;
+					foreach (double dx in dt.Keys) {
 						xd[i] = dx;
 						yd[i] = dt[dx];
 						i++;
@@ -171,8 +168,7 @@ namespace MathTool {
 				// assignment below fires it while fewer items exist than LV holds.
 				isdraw = false;
 				ListView1.Clear();
-				foreach (int k in LV.Keys) {
-					index = k;
+				foreach (int index in LV.Keys) {
 					ListView1.Items.Add(dw.GetData(LV[index]).Txt);
 					ListView1.Items[index].Checked = dw.GetData(LV[index]).isdraw;
 					ListView1.Items[index].ForeColor = dw.GetData(LV[index]).color;
@@ -195,16 +191,14 @@ namespace MathTool {
 		void ListView1_ItemChecked(object sender, EventArgs e) {
 			if (isdraw) {
 				for (int i = 0; i < LV.Count; i++) {
-					bool v = ListView1.Items[i].Checked;
-					dw.GetData(LV[i]).isdraw = v;
+					dw.GetData(LV[i]).isdraw = ListView1.Items[i].Checked;
 				}
 				draw();
 			}
 		}
 
 		void ListView1_ItemSelectionChanged(object sender, EventArgs e) {
-			ListView.SelectedListViewItemCollection item = ListView1.SelectedItems;
-			foreach (ListViewItem I in item) {
+			foreach (ListViewItem I in ListView1.SelectedItems) {
 				txtImg.Text = I.Text;
 			}
 		}
@@ -226,8 +220,7 @@ namespace MathTool {
 			sfd.DefaultExt = "jpg";
 			sfd.Filter = "jpg|*.jpg|gif|*.gif|png|*.png|bmp|*.bmp";
 			if (sfd.ShowDialog() != DialogResult.OK) return;
-			string path = sfd.FileName;
-			dw.Draw(Pic,path);
+			dw.Draw(Pic,sfd.FileName);
 		}
 	}
 }
