@@ -144,7 +144,7 @@ namespace MathTool
                 id = item.SubItems[0].Text;
                 Db.Cmd("select title,funcname,exp,use from func where id=@id");
                 Db.Parm("id", id);
-                int Rows = Db.DataTable(ref DT);
+                Db.DataTable(ref DT);
                 this.textBoxFuncEdit.Text = DT.Rows[0][0].ToString();
                 this.textBoxFuncLogo.Text = DT.Rows[0][1].ToString();
                 this.textBoxFuncExp.Text = DT.Rows[0][2].ToString();
@@ -161,7 +161,7 @@ namespace MathTool
                 funcid = id;
                 Db.Cmd("select title,funcname,exp,use,txt,funcvalue,type from func where id=@id");
                 Db.Parm("id", id);
-                int Rows = Db.DataTable(ref DT);
+                Db.DataTable(ref DT);
                 this.textBoxFuncNewName.Text = DT.Rows[0][0].ToString();
                 this.textBoxFuncNewLogo.Text = DT.Rows[0][1].ToString();
                 this.textBoxFuncNewExp.Text = DT.Rows[0][2].ToString();
@@ -329,7 +329,7 @@ namespace MathTool
                 id = item.SubItems[0].Text;
                 Db.Cmd("select title,constname,exp,constvalue from const where id=@id");
                 Db.Parm("id", id);
-                int Rows = Db.DataTable(ref DT);
+                Db.DataTable(ref DT);
                 this.textBoxConstEditName.Text = DT.Rows[0][0].ToString();
                 this.textBoxConstEditLogo.Text = DT.Rows[0][1].ToString();
                 this.textBoxConstEditExp.Text = DT.Rows[0][2].ToString();
@@ -448,10 +448,10 @@ namespace MathTool
                     this.listViewFunc.Items[i].SubItems.Add(Row[i][1].ToString());
                     this.listViewFunc.Items[i].SubItems.Add(Row[i][2].ToString());
                     // The type column indexes typ and Cr, so it must hold 0 to 2.
-                    this.listViewFunc.Items[i].SubItems.Add(typ[(Int16)Convert.ToInt16(Row[i][3])]);
+                    this.listViewFunc.Items[i].SubItems.Add(typ[Convert.ToInt16(Row[i][3])]);
                     this.listViewFunc.Items[i].SubItems.Add(Row[i][4].ToString());
                     this.listViewFunc.Items[i].SubItems.Add(Row[i][5].ToString());
-                    this.listViewFunc.Items[i].ForeColor = Cr[(Int16)Convert.ToInt16(Row[i][3])];
+                    this.listViewFunc.Items[i].ForeColor = Cr[Convert.ToInt16(Row[i][3])];
                 }
             }
             id = "";
