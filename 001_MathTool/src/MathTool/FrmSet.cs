@@ -194,11 +194,11 @@ namespace MathTool
                     this.textBoxFuncNewParm.Enabled = false;
                     this.textBoxFuncNewBody.Enabled = false;
                 }
-                // The 修改 text puts buttonFuncNew into edit mode, and bt2 then enables it
-                // regardless of the checks.
+                // The 修改 text puts buttonFuncNew into edit mode, and checkfuncnew then enables
+                // it regardless of the checks.
                 buttonFuncNew.Text = "修改";
                 tabControl2.SelectedIndex = 1;
-                bt2();
+                checkfuncnew();
             }
         }
 
@@ -247,7 +247,7 @@ namespace MathTool
         /// Add stays disabled until the body has text and both the name and symbol checks show √.
         /// In edit mode, with button text 修改, it is always enabled.
         /// </summary>
-        void bt2()
+        void checkfuncnew()
         {
             if (this.textBoxFuncNewBody.Text.Length > 0 && this.label10.Text == "√" && label11.Text == "√")
             {
@@ -664,7 +664,8 @@ namespace MathTool
 
         private void buttonFuncClear_Click(object sender, EventArgs e)
         {
-            // Add mode is set first, so that bt2, run as each box empties, disables the button.
+            // Add mode is set first, so that checkfuncnew, run as each box empties, disables
+            // the button.
             // The type goes back to user function, the default that FrmSet_Load sets.
             id = "";
             this.buttonFuncNew.Text = "添加";
@@ -687,7 +688,7 @@ namespace MathTool
             if (textBoxFuncNewName.Text.Length == 0)
             {
                 label10.Text = "";
-                bt2();
+                checkfuncnew();
             }
             else
             {
@@ -707,7 +708,7 @@ namespace MathTool
                         textBoxFuncNewName.ForeColor = Color.Red; break;
                     }
                 }
-                bt2();
+                checkfuncnew();
             }
         }
 
@@ -716,7 +717,7 @@ namespace MathTool
             if (textBoxFuncNewLogo.Text.Length == 0)
             {
                 label11.Text = "";
-                bt2();
+                checkfuncnew();
             }
             else
             {
@@ -735,7 +736,7 @@ namespace MathTool
                         textBoxFuncNewLogo.ForeColor = Color.Red; break;
                     }
                 }
-                bt2();
+                checkfuncnew();
             }
         }
 
@@ -760,7 +761,7 @@ namespace MathTool
 
         private void textBoxFuncNewBody_TextChanged(object sender, EventArgs e)
         {
-            bt2();
+            checkfuncnew();
         }
 
         /// <summary>
