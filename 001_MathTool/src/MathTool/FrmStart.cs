@@ -69,7 +69,7 @@ namespace MathTool
 		#endregion
 
 		private System.ComponentModel.IContainer components = null;
-		private int k=1;
+		private int ticks=1;
 		static System.Windows.Forms.Timer timer=new System.Windows.Forms.Timer();
 		
 		public FrmStart()
@@ -96,13 +96,13 @@ namespace MathTool
 			// The timer waits for about three 10 ms ticks before running init, so the splash can
 			// paint first. It is stopped beforehand because the DoEvents calls inside init would
 			// otherwise let further ticks re-enter.
-			if (k>3)
+			if (ticks>3)
 			{
 				timer.Stop();
 				this.init();
-				k=1;
+				ticks=1;
 			}
-			k+=1;
+			ticks+=1;
 		}
 
 		private void init()
