@@ -187,7 +187,7 @@ namespace MathTool
 					Point[] p=new Point[len];
 					// Spacing comes from the longest shown series, so all series share the same x
 					// positions.
-					double cou = (w - 100) * 1.0 / row;//计算每个X数据之间的间隔
+					double step = (w - 100) * 1.0 / row;//计算每个X数据之间的间隔
 					double left1=this.left;
 					int l=0;
 					int h=0;
@@ -207,7 +207,7 @@ namespace MathTool
 						}else{
 							this.g.FillEllipse(brush,l-3,h-3,8,8);
 						}
-						left1 += cou;
+						left1 += step;
 					}
 					this.g.DrawLines(pen, p);
 				}
@@ -223,7 +223,7 @@ namespace MathTool
 					string[] s={"","",""};
 					setColor(item.color);
 					Point[] p=new Point[len];
-					double cou = (w - 100) * 1.0 / col;//计算每个X数据之间的间隔
+					double step = (w - 100) * 1.0 / col;//计算每个X数据之间的间隔
 					double left1=this.left;
 					int l=0;
 					int h=0;
@@ -248,7 +248,7 @@ namespace MathTool
 						}else{
 							this.g.FillEllipse(brush,l-3,h-3,8,8);
 						}
-						left1 += cou;
+						left1 += step;
 					}
 					setColor(item.color);
 					this.g.DrawLines(pen, p2);
@@ -327,7 +327,7 @@ namespace MathTool
 					int len=item.T.Count;
 					this.setColor(item.color);
 					Point[] p=new Point[len];
-					double cou = (this.w - 100) * 1.0 / row;//计算每个X数据之间的间隔
+					double step = (this.w - 100) * 1.0 / row;//计算每个X数据之间的间隔
 					double left1=this.left;
 					int l=0;
 					int h=0;
@@ -343,7 +343,7 @@ namespace MathTool
 						}else{
 							this.g.FillEllipse(brush,l-3,h-3,8,8);
 						}
-						left1 += cou;
+						left1 += step;
 					}
 					this.g.DrawLines(pen, p);
 				}
@@ -356,7 +356,7 @@ namespace MathTool
 					string[] s={"","",""};
 					this.setColor(item.color);
 					Point[] p=new Point[len];
-					double cou = (this.w - 100) * 1.0 / col;//计算每个X数据之间的间隔
+					double step = (this.w - 100) * 1.0 / col;//计算每个X数据之间的间隔
 					double left1=this.left;
 					int l=0;
 					int h=0;
@@ -379,7 +379,7 @@ namespace MathTool
 							this.g.FillEllipse(brush,l-3,h-3,8,8);
 						}
 						
-						left1 += cou;
+						left1 += step;
 					}
 					this.setColor(item.color);
 					this.g.DrawLines(pen, p2);
@@ -405,13 +405,13 @@ namespace MathTool
 			if(col>3)
 			{
 				col-=1;
-				double cou = (this.w - 100) * 1.0 / col;//计算每个X数据之间的间隔
+				double step = (this.w - 100) * 1.0 / col;//计算每个X数据之间的间隔
 				double left1=this.left;
 				g.DrawString(this.DateToString(rowin[0]), new Font("",12), this.brush, Convert.ToInt16(left1), this.h);
-				g.DrawString(this.DateToString(rowin[col/4]), new Font("",12), this.brush, Convert.ToInt16(col/4 * cou), this.h);
-				g.DrawString(this.DateToString(rowin[col/2]), new Font("",12), this.brush, Convert.ToInt16(col/2 * cou), this.h);
-				g.DrawString(this.DateToString(rowin[col*3/4]), new Font("",12), this.brush, Convert.ToInt16(col*3/4 * cou), this.h);
-				g.DrawString(this.DateToString(rowin[col]), new Font("",12), this.brush, Convert.ToInt16(col * cou), this.h);
+				g.DrawString(this.DateToString(rowin[col/4]), new Font("",12), this.brush, Convert.ToInt16(col/4 * step), this.h);
+				g.DrawString(this.DateToString(rowin[col/2]), new Font("",12), this.brush, Convert.ToInt16(col/2 * step), this.h);
+				g.DrawString(this.DateToString(rowin[col*3/4]), new Font("",12), this.brush, Convert.ToInt16(col*3/4 * step), this.h);
+				g.DrawString(this.DateToString(rowin[col]), new Font("",12), this.brush, Convert.ToInt16(col * step), this.h);
 			}
 		}
 		
