@@ -16,12 +16,12 @@ namespace MathTool
 
         public string Title="";
         public string Info="";
-        /// <summary>
-        /// Max and Min are set by DrawImg.Data from the points in the current range.
-        /// </summary>
         public Color color = Color.Red;
         public int GridText = 1;
         public bool Show = true;
+        /// <summary>
+        /// Max and Min are set by DrawImg.Data from all the series' points.
+        /// </summary>
         public double Max = 0;
         public double Min = 0;
     }
