@@ -297,8 +297,7 @@ namespace MathTool
                 {
                     Db.Cmd("insert into [const](title,constname,exp,constvalue) values(@title,@constname,@exp,@constvalue)");
                 }
-                string c = this.textBoxConstEditValue.Text.Trim();
-                string ds = FormatNumString(c);
+                string ds = FormatNumString(this.textBoxConstEditValue.Text.Trim());
                 Db.Parm("title", 50, this.textBoxConstEditName.Text.Trim());
                 Db.Parm("constname", 50, this.textBoxConstEditLogo.Text.Trim());
                 Db.Parm("exp", 50, this.textBoxConstEditExp.Text.Trim());
