@@ -216,15 +216,13 @@ namespace Expression
                     case 1://向量
                         foreach (double v in vector)
                         {
-                            double v2 = (double)v;
-                            ii.Add(ii.Count, v2);
+                            ii.Add(ii.Count, v);
                         }
                         break;
                     case 2://矩阵
                         foreach (double v in matrix)
                         {
-                            double v2 = (double)v;
-                            ii.Add(ii.Count, v2);
+                            ii.Add(ii.Count, v);
                         }
                         break;
                 }
@@ -301,8 +299,7 @@ namespace Expression
                     int j = 0;
                     foreach (double v3 in ii2.Values)
                     {
-                        double v2 = (double)v3;
-                        vv[j] = v2;
+                        vv[j] = v3;
                         j++;
                     }
                     Data.Var.Value(s, vv);
@@ -1105,8 +1102,7 @@ namespace Expression
             {
                 foreach (double v1 in YY)
                 {
-                    double vv = (double)v1;
-                    ss = ss + vv;
+                    ss = ss + v1;
                 }
                 ss = (1 - ss);
                 for (int i = 0; i < count; i++)
