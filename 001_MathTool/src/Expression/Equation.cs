@@ -737,7 +737,6 @@ namespace Expression
             int k1 = 0;
             int err = 0;
             x = (x1 + x2) * 0.5;
-            string exp1 = exp;
             try
             {
                 while (System.Math.Abs(x2 - x1) > EL && k1 < 10000)
@@ -847,7 +846,6 @@ namespace Expression
                     string s = ee[i];
                     foreach (string var in check.Vars)
                     {
-                        string key = var;
                         check.Replace(ref s, n);
                     }
                     ee[i] = s;
@@ -860,7 +858,6 @@ namespace Expression
                     string s = ee[i];
                     foreach (string con in check.Cons)
                     {
-                        string key = con;
                         check.Replace(ref s, n);
                     }
                     ee[i] = s;
@@ -873,12 +870,10 @@ namespace Expression
                     string s = ee[i];
                     foreach (string var in check.Vars)
                     {
-                        string key = var;
                         check.Replace(ref s, n);
                     }
                     foreach (string con in check.Cons)
                     {
-                        string key = con;
                         check.Replace(ref s, n);
                     }
                     ee[i] = s;
@@ -1732,7 +1727,6 @@ namespace Expression
         private string GetExp(string s, ref int start, int Length)
         {
             StringBuilder s1 = new StringBuilder(Length);
-            int i = start;
             while (start < Length)
             {
                 char c = s[start];
