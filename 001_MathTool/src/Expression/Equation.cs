@@ -203,12 +203,10 @@ namespace Expression
             Dictionary<int, double> ii = new Dictionary<int, double>();
             for (int i = 0; i < parm_count; i++)
             {
-                int k = 0;
                 double scalar;
                 double[] vector;
                 double[,] matrix;
-                k = db2.Value("_parm" + i, out scalar, out vector, out matrix);
-                switch (k)
+                switch (db2.Value("_parm" + i, out scalar, out vector, out matrix))
                 {
                     case 0://标量
                         ii.Add(ii.Count, scalar);
@@ -231,10 +229,9 @@ namespace Expression
             double xb = 0;
             // DJF accumulates into db, so it must start at 0 before each integration.
             double db = 0;
-            int count = Data.Var.Count;
             // The result name ends with the current variable count so that repeated runs store new
             // variables instead of overwriting old ones.
-            s = "djf_" + var1 + count;
+            s = "djf_" + var1 + Data.Var.Count;
             switch (ii.Count)
             {
                 case 0:
@@ -495,8 +492,7 @@ namespace Expression
                 }
                 else
                 {
-                    int count = Data.Var.Count;
-                    s = "fscan_" + var + count;
+                    s = "fscan_" + var + Data.Var.Count;
                     double[] v = new double[cc];
                     for (int j = 0; j < cc; j++)
                     {
@@ -520,8 +516,7 @@ namespace Expression
         private bool fscan(DataLib.DB db, string exp,
             string var, double x1, double x2, ref Dictionary<int, double> X)
         {
-            string exp2 = exp;
-            if (exp2.IndexOfAny(new char[] { '$', '`' }) > 0)
+            if (exp.IndexOfAny(new char[] { '$', '`' }) > 0)
             {
                 getimg(db, exp, var, -100, 500, 1);
             }
@@ -548,8 +543,7 @@ namespace Expression
                         double d = 0;
                         foreach (double ii in X.Values)
                         {
-                            double dd = ii;
-                            d = dd;
+                            d = ii;
                         }
                         getimg(db, exp, var, d - 10, d, 0.2);
                         getimg(db, exp, var, d, d + 10, 0.2);
@@ -816,9 +810,8 @@ namespace Expression
         public int Equations(ref string ss)
         {
             value.Clear();
-            string ss1 = ss;
             // Equations are separated by spaces, so a single equation must not contain spaces.
-            string[] ee = ss1.Split(' ');//分解方程
+            string[] ee = ss.Split(' ');//分解方程
             int n = ee.Length;
             string ss2 = "";
             for (int i = 0; i < n; i++)
@@ -891,8 +884,7 @@ namespace Expression
             int k4 = 0;
             foreach (string var in check.TVars)
             {
-                string key = var;
-                var_name[k4] = key;
+                var_name[k4] = var;
                 k4++;
             }
             // Unknowns are sorted by name, so X[j] matches var_name[j] on every call regardless of
@@ -951,9 +943,7 @@ namespace Expression
                                 // different starting points that differ only by rounding count as
                                 // one.
                                 X[k] = System.Math.Round(X[k], 9);
-                                double a = X2[j][k];
-                                double b = X[k];
-                                if (a == b)
+                                if (X2[j][k] == X[k])
                                 {
                                     k5++;
                                 }
@@ -967,8 +957,7 @@ namespace Expression
                     }
                     if (add)
                     {
-                        double[] v = (double[])X.Clone();
-                        X2.Add(X2.Count, v);
+                        X2.Add(X2.Count, (double[])X.Clone());
                     }
                 }
             }
@@ -979,8 +968,7 @@ namespace Expression
                     // One solution gives a scalar per unknown under an "equ_" name. Several
                     // solutions give a vector per unknown under a "_" name, with position j
                     // holding solution j.
-                    int count = Data.Var.Count;
-                    string var = "equ_" + var_name[k] + count;
+                    string var = "equ_" + var_name[k] + Data.Var.Count;
                     Data.Var.Value(var, X2[0][k]);
                     value.Add(var_name[k], var);
                 }
@@ -994,8 +982,7 @@ namespace Expression
                     {
                         v[j] = X2[j][k];
                     }
-                    int count = Data.Var.Count;
-                    string var = "_" + var_name[k] + count;
+                    string var = "_" + var_name[k] + Data.Var.Count;
                     Data.Var.Value(var, v);
                     value.Add(var_name[k], var);
                 }
@@ -1658,11 +1645,10 @@ namespace Expression
         private bool Cond(ref string cmds)
         {
             //and和or,or和and
-            string s = cmds;
             // The expected token order is value op value op …. The fold has no precedence, so "1
             // or 0 and 0" is read as ((1 or 0) and 0), which gives 0. A single value, such as the
             // 1 that "(x>1)" gives, stands as it is.
-            string[] ss = s.Split(' ');
+            string[] ss = cmds.Split(' ');
             if (ss.Length < 2) return ss[0].Length > 0;
             int k1 = 1;
             string s1 = ss[0];
@@ -1763,8 +1749,7 @@ namespace Expression
         private string Cmd(int index, int line, out string cmds)
         {
             DataLib.FUNC func = new DataLib.FUNC();
-            string s1 = func.Line(index, line);
-            string s = func.Replace(s1);
+            string s = func.Replace(func.Line(index, line));
             int k = s.IndexOf(' ');
             string cmd;
             if (k < 0)
