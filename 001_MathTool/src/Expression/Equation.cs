@@ -1251,7 +1251,7 @@ namespace Expression
                                         {
                                             case 1://一维数组
                                                 db2.Var.Value(cmds, //参数
-                                                    ((Matrix.One)matrix).Sort(vector));
+                                                    matrix.Sort(vector));
                                                 break;
                                             case 2://二维数组
                                                 db2.Var.Value(cmds, //参数
@@ -1267,7 +1267,7 @@ namespace Expression
                                             {
                                                 case 1://一维数组
                                                     db2.Var.Value(cmds, //参数
-                                                        ((Matrix.One)matrix).Sort(vector, scalar));
+                                                        matrix.Sort(vector, scalar));
                                                     break;
                                                 case 2://二维数组
                                                     db2.Var.Value(cmds, //参数
@@ -1296,9 +1296,9 @@ namespace Expression
                                             {
                                                 case 1://一维数组
                                                     // A nonzero Distinct drops repeated values.
-                                                    if (scalar != 0) vector = ((Matrix.One)matrix).Distinct(vector);
+                                                    if (scalar != 0) vector = matrix.Distinct(vector);
                                                     db2.Var.Value(cmds, //参数
-                                                        ((Matrix.One)matrix).Sort(vector, s3));
+                                                        matrix.Sort(vector, s3));
                                                     break;
                                                 case 2://二维数组
                                                     db2.Var.Value(cmds, //参数
@@ -1891,7 +1891,7 @@ namespace Expression
             string sys = "模型数据：";
             string se = "预测误差：";
             // Column width equals the rounding digits plus the length of the rounded total plus 2.
-            int len = Convert.ToInt16(Data.Round + System.Math.Round(s1, 0).ToString().Length) + 2;
+            int len = Data.Round + System.Math.Round(s1, 0).ToString().Length + 2;
             for (int i = 0; i < n; i++)
             {
                 sy = sy + System.Math.Round(Y1[i], Data.Round).ToString().PadRight(len, ' ');
