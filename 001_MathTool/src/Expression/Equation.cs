@@ -227,8 +227,8 @@ namespace Expression
             }
             double xa = 0;
             double xb = 0;
-            // DJF accumulates into db, so it must start at 0 before each integration.
-            double db = 0;
+            // DJF accumulates into sum, so it must start at 0 before each integration.
+            double sum = 0;
             // The result name ends with the current variable count so that repeated runs store new
             // variables instead of overwriting old ones.
             s = "djf_" + var1 + Data.Var.Count;
@@ -243,17 +243,17 @@ namespace Expression
                     // at 0.
                     if (ii[0] > 0) xb = ii[0];
                     else if (ii[0] < 0) xa = ii[0];
-                    if (DJF(db2, exp, var1, xa, xb, ref db))
+                    if (DJF(db2, exp, var1, xa, xb, ref sum))
                     {
-                        Data.Var.Value(s, db);
+                        Data.Var.Value(s, sum);
                     }
                     break;
                 case 2:
                     xa = ii[0];
                     xb = ii[1];
-                    if (DJF(db2, exp, var1, xa, xb, ref db))
+                    if (DJF(db2, exp, var1, xa, xb, ref sum))
                     {
-                        Data.Var.Value(s, db);
+                        Data.Var.Value(s, sum);
                     }
                     break;
                 default:
@@ -285,12 +285,12 @@ namespace Expression
                         }
                         // A pair whose integration fails is dropped, so the stored vector can have
                         // fewer entries than there are pairs.
-                        if (DJF(db2, exp, var1, xa, xb, ref db))
+                        if (DJF(db2, exp, var1, xa, xb, ref sum))
                         {
-                            ii2.Add(ii2.Count, db);
+                            ii2.Add(ii2.Count, sum);
                         }
-                        // db is reset because DJF adds into sum rather than overwriting it.
-                        db = 0;
+                        // sum is reset because DJF adds into sum rather than overwriting it.
+                        sum = 0;
                     }
                     double[] vv = new double[ii2.Count];
                     int j = 0;
