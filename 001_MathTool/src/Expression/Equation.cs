@@ -200,7 +200,7 @@ namespace Expression
                 s = "错误!计算定积分时,积分上下限无法确定!";
                 return -1;
             }
-            Dictionary<int, double> ii = new Dictionary<int, double>();
+            Dictionary<int, double> limits = new Dictionary<int, double>();
             for (int i = 0; i < parm_count; i++)
             {
                 double scalar;
@@ -209,18 +209,18 @@ namespace Expression
                 switch (db2.Value("_parm" + i, out scalar, out vector, out matrix))
                 {
                     case 0://标量
-                        ii.Add(ii.Count, scalar);
+                        limits.Add(limits.Count, scalar);
                         break;
                     case 1://向量
                         foreach (double v in vector)
                         {
-                            ii.Add(ii.Count, v);
+                            limits.Add(limits.Count, v);
                         }
                         break;
                     case 2://矩阵
                         foreach (double v in matrix)
                         {
-                            ii.Add(ii.Count, v);
+                            limits.Add(limits.Count, v);
                         }
                         break;
                 }
@@ -232,7 +232,7 @@ namespace Expression
             // The result name ends with the current variable count so that repeated runs store new
             // variables instead of overwriting old ones.
             s = "djf_" + var1 + Data.Var.Count;
-            switch (ii.Count)
+            switch (limits.Count)
             {
                 case 0:
                     s = "错误!计算定积分时,积分上下限无法确定!";
@@ -241,16 +241,16 @@ namespace Expression
                     // With a single limit the other end is 0: a positive value integrates from 0
                     // up to it, a negative one from it up to 0, and exactly 0 leaves both limits
                     // at 0.
-                    if (ii[0] > 0) xb = ii[0];
-                    else if (ii[0] < 0) xa = ii[0];
+                    if (limits[0] > 0) xb = limits[0];
+                    else if (limits[0] < 0) xa = limits[0];
                     if (DJF(db2, exp, var1, xa, xb, ref sum))
                     {
                         Data.Var.Value(s, sum);
                     }
                     break;
                 case 2:
-                    xa = ii[0];
-                    xb = ii[1];
+                    xa = limits[0];
+                    xb = limits[1];
                     if (DJF(db2, exp, var1, xa, xb, ref sum))
                     {
                         Data.Var.Value(s, sum);
@@ -260,41 +260,41 @@ namespace Expression
                     // Three or more limits produce one integral per adjacent pair. With det 1 the
                     // pairs overlap, so 0,1,3 gives [0,1] and [1,3]. With det 2 they are disjoint,
                     // so 0,1,2,3 gives [0,1] and [2,3].
-                    int cc = ii.Count - 1;
+                    int cc = limits.Count - 1;
                     if (det == 2)
                     {
                         // Disjoint pairing needs an even count; with an odd count it falls back to
                         // overlapping pairs so the last limit is not left over.
-                        if (ii.Count % 2 == 0) det = 2;
+                        if (limits.Count % 2 == 0) det = 2;
                         else det = 1;
                     }
-                    Dictionary<int, double> ii2 = new Dictionary<int, double>();
+                    Dictionary<int, double> areas = new Dictionary<int, double>();
                     for (int i = 0; i < cc; i = i + det)
                     {
                         // Each pair is ordered low to high before integrating, so a sub-integral
                         // never comes out negative because the limits were reversed.
-                        if (ii[i] <= ii[i + 1])
+                        if (limits[i] <= limits[i + 1])
                         {
-                            xa = ii[i];
-                            xb = ii[i + 1];
+                            xa = limits[i];
+                            xb = limits[i + 1];
                         }
-                        else if (ii[i] > ii[i + 1])
+                        else if (limits[i] > limits[i + 1])
                         {
-                            xa = ii[i + 1];
-                            xb = ii[i];
+                            xa = limits[i + 1];
+                            xb = limits[i];
                         }
                         // A pair whose integration fails is dropped, so the stored vector can have
                         // fewer entries than there are pairs.
                         if (DJF(db2, exp, var1, xa, xb, ref sum))
                         {
-                            ii2.Add(ii2.Count, sum);
+                            areas.Add(areas.Count, sum);
                         }
                         // sum is reset because DJF adds into sum rather than overwriting it.
                         sum = 0;
                     }
-                    double[] vv = new double[ii2.Count];
+                    double[] vv = new double[areas.Count];
                     int j = 0;
-                    foreach (double v3 in ii2.Values)
+                    foreach (double v3 in areas.Values)
                     {
                         vv[j] = v3;
                         j++;
