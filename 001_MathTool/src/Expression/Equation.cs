@@ -1964,7 +1964,7 @@ namespace Expression
             public void Init(string parms, int line)
             {
                 FORDATA d = new FORDATA();
-                double ble = 1;
+                double start = 1;
                 double end = 0;
                 double step = 1;
                 Dictionary<int, string> parmss = parm(parms);
@@ -1974,17 +1974,17 @@ namespace Expression
                         end = Convert.ToDouble(parmss[0]);
                         break;
                     case 2:
-                        ble = Convert.ToDouble(parmss[0]);
+                        start = Convert.ToDouble(parmss[0]);
                         end = Convert.ToDouble(parmss[1]);
                         break;
                     case 3:
-                        ble = Convert.ToDouble(parmss[0]);
+                        start = Convert.ToDouble(parmss[0]);
                         step = Convert.ToDouble(parmss[1]);
                         end = Convert.ToDouble(parmss[2]);
                         break;
                 }
-                d.loopcur = ble;
-                d.loopstart = ble;
+                d.loopcur = start;
+                d.loopstart = start;
                 d.loopstep = step;
                 d.loopend = end;
                 d.linestart = line;
