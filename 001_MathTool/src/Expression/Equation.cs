@@ -828,11 +828,11 @@ namespace Expression
             }
             DataLib.DB Data2 = Data.Clone();
             CheckVar check = new CheckVar(Data, ss2);
-            int i1 = check.CountVar;
-            int i2 = check.CountCon;
+            int varn = check.CountVar;
+            int conn = check.CountCon;
             // The system is accepted only when the number of unknowns found matches the number of
             // equations. Otherwise the whole text is rewritten once and solved again.
-            if (i1 == n)
+            if (varn == n)
             {
                 for (int i = 0; i < n; i++)
                 {
@@ -844,7 +844,7 @@ namespace Expression
                     ee[i] = s;
                 }
             }
-            else if (i1 == 0 && i2 == n)
+            else if (varn == 0 && conn == n)
             {
                 for (int i = 0; i < n; i++)
                 {
@@ -856,7 +856,7 @@ namespace Expression
                     ee[i] = s;
                 }
             }
-            else if (i1 + i2 == n)
+            else if (varn + conn == n)
             {
                 for (int i = 0; i < n; i++)
                 {
