@@ -898,7 +898,7 @@ namespace Expression
             // iteration.
             double[] seeds1 = new double[] { 0.1, 0.1, 0.5, 5, 0.4, 0.3, 10, 0.2 };
             double[] seeds2 = new double[] { 0.1, 0.1, 0.3, 0.4, 0.5, 0.08, 0.02, 0.8 };
-            for (int i = 0; i < 8; i++)
+            for (int i = 0; i < seeds1.Length; i++)
             {
                 switch (i)
                 {
