@@ -237,8 +237,7 @@ namespace Expression
                     l = Exp.Data.Value(idv, out iv1, out ivs, out iset);
                     if (l != 0) return 0;
                     //实际下标值应从0开始,所以要减1
-                    int realid = Convert.ToInt16(iv1) - 1;
-                    ids.Add(ids.Count, realid);
+                    ids.Add(ids.Count, Convert.ToInt16(iv1) - 1);
                 }
                 // A set takes exactly one index and a matrix two; a plain number (type 0) always
                 // fails here because it takes none.
@@ -248,7 +247,6 @@ namespace Expression
                     return -1;
                 }
                 //开始计算数集中的特定元素的表达式结果
-                int ll = -1;
                 idv = Calc(ref str);
                 if (idv < 0)
                 {
@@ -258,7 +256,7 @@ namespace Expression
                 double rv1;
                 double[] rvs;
                 double[,] rset;
-                ll = Exp.Data.Value(idv, out rv1, out rvs, out rset);
+                Exp.Data.Value(idv, out rv1, out rvs, out rset);
                 if (vexisted == 1)
                 {
                     // Indices are clamped as reading does: a[0]=5 writes the first element and
@@ -437,7 +435,6 @@ namespace Expression
                 s = "{" + s + "}";
                 start = 0;
             }
-            int l = s.Length;
             int end = s.IndexOf('}', start);
             // IndexOf returns -1 when '}' is missing, which is always below start.
             if (end < start)
@@ -654,8 +651,7 @@ namespace Expression
                 {
                     // b-1 is the '_' and b1 the closing ')'. For "_3(x)", b=1 and b1=4, giving
                     // Substring(0,5) == "_3(x)".
-                    string sub = s.Substring(b - 1, b1 - b + 2);
-                    s = s.Replace(sub, "");
+                    s = s.Replace(s.Substring(b - 1, b1 - b + 2), "");
                     // Removing the call can leave nothing to evaluate; -5 reports that case.
                     if (s.Length == 0) return -5;
                     return Function(ref s, 0);
@@ -670,10 +666,9 @@ namespace Expression
                     if (x >= 0)
                     {
                         x = datatmp.Var.Copy(subs, Exp.Data);
-                        string y = s.Substring(b - 1, b1 - b + 2);
                         // The outer _18 reads its text unevaluated, so an inner result goes in by
                         // its name in datatmp rather than by its index.
-                        s = s.Replace(y, inner ? subs : x.ToString());
+                        s = s.Replace(s.Substring(b - 1, b1 - b + 2), inner ? subs : x.ToString());
                         return Function(ref s, 0);
                     }
                     else
@@ -698,8 +693,7 @@ namespace Expression
                     return -1;
                 }
             }
-            string ss = s.Substring(b - 1, b1 - b + 2);
-            s = s.Replace(ss, rtsub.ToString());
+            s = s.Replace(s.Substring(b - 1, b1 - b + 2), rtsub.ToString());
             //重复判断一次,直至没有函数
             return Function(ref s, 0);
         }
