@@ -411,9 +411,9 @@ namespace Expression
             for (int i = id; i >= 0; i--)
             {
                 if (s[i] == ']')
-                    left++;
-                else if (s[i] == '[')
                     right++;
+                else if (s[i] == '[')
+                    left++;
             }
             if (left == right) return id;
 
