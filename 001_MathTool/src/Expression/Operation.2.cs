@@ -335,7 +335,7 @@ namespace Expression
                 if (address == 18 || func.CheckSub(address) > 0)
                 {/******下标参数函数在这需要特殊处理*******/
                     //找到匹配的结束符
-                    int snumber = 0;
+                    int depth = 0;
                     int ii = i + 1;
                     while (ii < s.Length)
                     {
@@ -343,15 +343,15 @@ namespace Expression
                         ii++;
                         if (c == ')')
                         {
-                            if (snumber == 0)
+                            if (depth == 0)
                             {
                                 break;
                             }
-                            snumber--;
+                            depth--;
                         }
                         else if (c == '(')
                         {
-                            snumber++;
+                            depth++;
                         }
 
                     }
