@@ -146,15 +146,13 @@ namespace Expression
         {
             int varn = CountVar;
             int conn = CountCon;
-            string vs;
             int im;
             if (varn > 0 && varn <= max)
             {
                 foreach (string v in var.Keys)
                 {
-                    vs = v;
-                    s = replace(s, vs);
-                    if (!Tvar.ContainsKey(vs)) Tvar.Add(vs, 0);
+                    s = replace(s, v);
+                    if (!Tvar.ContainsKey(v)) Tvar.Add(v, 0);
                 }
                 return varn;
             }
@@ -162,9 +160,8 @@ namespace Expression
             {
                 foreach (string v in con.Keys)
                 {
-                    vs = v;
-                    s = replace(s, vs);
-                    if (!Tvar.ContainsKey(vs)) Tvar.Add(vs, 0);
+                    s = replace(s, v);
+                    if (!Tvar.ContainsKey(v)) Tvar.Add(v, 0);
                 }
                 return conn;
             }
@@ -177,8 +174,7 @@ namespace Expression
                 im = 0;
                 foreach (string v in var.Keys)
                 {
-                    vs = v;
-                    im += Replace(ref s, vs);
+                    im += Replace(ref s, v);
                 }
                 if (im > 0)
                 {
@@ -195,8 +191,7 @@ namespace Expression
                 im = 0;
                 foreach (string v in con.Keys)
                 {
-                    vs = v;
-                    im += Replace(ref s, vs);
+                    im += Replace(ref s, v);
                 }
                 if (im > 0)
                 {
