@@ -146,7 +146,7 @@ namespace Expression
         {
             int varn = CountVar;
             int conn = CountCon;
-            int im;
+            int split;
             if (varn > 0 && varn <= max)
             {
                 foreach (string v in var.Keys)
@@ -170,13 +170,13 @@ namespace Expression
                 // Too many unknowns: each multi-letter name is broken into single-letter products,
                 // e.g. "ab" becomes "a*b", then the expression is rescanned and the check
                 // repeated. The recursion stops because a rescan either lowers the count or yields
-                // im of 0.
-                im = 0;
+                // split of 0.
+                split = 0;
                 foreach (string v in var.Keys)
                 {
-                    im += Replace(ref s, v);
+                    split += Replace(ref s, v);
                 }
-                if (im > 0)
+                if (split > 0)
                 {
                     Execute(s);
                     return Replace(ref s, max);
@@ -188,12 +188,12 @@ namespace Expression
             }
             else if (conn > max)
             {
-                im = 0;
+                split = 0;
                 foreach (string v in con.Keys)
                 {
-                    im += Replace(ref s, v);
+                    split += Replace(ref s, v);
                 }
-                if (im > 0)
+                if (split > 0)
                 {
                     Execute(s);
                     return Replace(ref s, max);
