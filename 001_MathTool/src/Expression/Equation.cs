@@ -446,12 +446,12 @@ namespace Expression
                 return -1;
             }
             int cc = 0;
-            Dictionary<int, double> Is = new Dictionary<int, double>();
+            Dictionary<int, double> roots = new Dictionary<int, double>();
             if (isimg)
             {
-                // The plotting overload reads Is only for its own range choice. Points go into XY,
+                // The plotting overload reads roots only for its own range choice. Points go into XY,
                 // which is never cleared here, so repeated plots add to one dictionary.
-                fscan(db2, exp, var, a, b, ref Is);
+                fscan(db2, exp, var, a, b, ref roots);
                 // In plotting mode the return value is the number of collected points, not the
                 // number of roots, and no result variable is created.
                 return XY.Count;
@@ -462,7 +462,7 @@ namespace Expression
                 // every other expression gets the full set of ranges below.
                 if (exp.IndexOfAny(new char[] { '$', '`' }) > 0)
                 {
-                    fscan(db2, exp, var, -100, 500, 1, ref Is, 2);
+                    fscan(db2, exp, var, -100, 500, 1, ref roots, 2);
                 }
                 else
                 {
@@ -470,21 +470,21 @@ namespace Expression
                     // xCount cap. Roots therefore accumulate across calls, and a later range adds
                     // only while the total is under its own cap; for example, [-25, 25] with step
                     // 0.5 adds roots only until 18 are known.
-                    fscan(db2, exp, var, -1000000, -20000, 20000, ref Is, 1);
-                    fscan(db2, exp, var, -20000, -500, 500, ref Is, 2);
-                    fscan(db2, exp, var, -500, -100, 10, ref Is, 2);
-                    fscan(db2, exp, var, -100, -55, 5, ref Is, 3);
-                    fscan(db2, exp, var, -25, 25, 0.5, ref Is, 18);
-                    fscan(db2, exp, var, 55, 100, 5, ref Is, 3);
-                    fscan(db2, exp, var, 100, 500, 10, ref Is, 3);
-                    fscan(db2, exp, var, 500, 20000, 500, ref Is, 2);
-                    fscan(db2, exp, var, 20000, 1000000, 20000, ref Is, 2);
+                    fscan(db2, exp, var, -1000000, -20000, 20000, ref roots, 1);
+                    fscan(db2, exp, var, -20000, -500, 500, ref roots, 2);
+                    fscan(db2, exp, var, -500, -100, 10, ref roots, 2);
+                    fscan(db2, exp, var, -100, -55, 5, ref roots, 3);
+                    fscan(db2, exp, var, -25, 25, 0.5, ref roots, 18);
+                    fscan(db2, exp, var, 55, 100, 5, ref roots, 3);
+                    fscan(db2, exp, var, 100, 500, 10, ref roots, 3);
+                    fscan(db2, exp, var, 500, 20000, 500, ref roots, 2);
+                    fscan(db2, exp, var, 20000, 1000000, 20000, ref roots, 2);
                     // With step double.MaxValue, the first step overflows x to infinity. These
                     // calls therefore probe little more than the far endpoint.
-                    fscan(db2, exp, var, double.MinValue, -1000000, double.MaxValue, ref Is, 1);
-                    fscan(db2, exp, var, 1000000, double.MaxValue, double.MaxValue, ref Is, 1);
+                    fscan(db2, exp, var, double.MinValue, -1000000, double.MaxValue, ref roots, 1);
+                    fscan(db2, exp, var, 1000000, double.MaxValue, double.MaxValue, ref roots, 1);
                 }
-                cc = Is.Count;
+                cc = roots.Count;
                 if (cc == 0)
                 {
                     s = "方程无解!";
@@ -496,7 +496,7 @@ namespace Expression
                     double[] v = new double[cc];
                     for (int j = 0; j < cc; j++)
                     {
-                        v[j] = Is[j];
+                        v[j] = roots[j];
                     }
                     // One root is stored as a scalar and several as a vector, so anything reading
                     // the result has to accept either shape.
