@@ -936,7 +936,7 @@ namespace Expression
                         for (int j = 0; j < X2.Count; j++)
                         {
 
-                            int k5 = 0;
+                            int same = 0;
                             for (int k = 0; k < n; k++)
                             {
                                 // X is rounded to 9 places before comparison, so solutions from
@@ -945,10 +945,10 @@ namespace Expression
                                 X[k] = System.Math.Round(X[k], 9);
                                 if (X2[j][k] == X[k])
                                 {
-                                    k5++;
+                                    same++;
                                 }
                             }
-                            if (k5 == n)
+                            if (same == n)
                             {
                                 add = false;
                                 break;
