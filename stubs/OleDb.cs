@@ -1,5 +1,5 @@
 // Stands in for System.Data.OleDb with the Microsoft Jet 4.0 OLE DB provider, which Mono does not
-// implement. Only the members that 001_MathTool/src/DB/DB.cs calls are here, and they hand the work
+// implement. Only the members that MathTool/src/DB/DB.cs calls are here, and they hand the work
 // to SQLite through Mono.Data.Sqlite (Debian package libmono-sqlite4.0-cil). The connection string
 // is taken as DB.cs gives it; only its Data Source (a path relative to the working folder) is used.
 // The Access SQL is passed on as written, except "select top N ..." which SQLite refuses and which
