@@ -288,7 +288,7 @@ namespace MathTool
             this.Text = "超级运算工具";
             this.WindowState = System.Windows.Forms.FormWindowState.Maximized;
             this.FormClosed += new System.Windows.Forms.FormClosedEventHandler(this.Frm_End);
-            this.Paint += new System.Windows.Forms.PaintEventHandler(this.FrmMain_ResizeEnd);
+            this.Paint += new System.Windows.Forms.PaintEventHandler(this.FrmHelp_ResizeEnd);
             ((System.ComponentModel.ISupportInitialize)(this.DT)).EndInit();
             this.tableLayoutPanel1.ResumeLayout(false);
             this.tableLayoutPanel1.PerformLayout();

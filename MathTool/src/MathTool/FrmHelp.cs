@@ -21,7 +21,7 @@ namespace MathTool
             // is at position 4.
             Button[] Buttons = {this.buttonCalc,this.buttonImg,this.buttonForecast,this.buttonSet,this.buttonHelp};
             menubg(Buttons, 4);
-            // With this set, resizing raises Paint, and the Paint handler FrmMain_ResizeEnd
+            // With this set, resizing raises Paint, and the Paint handler FrmHelp_ResizeEnd
             // enforces the minimum size.
             this.ResizeRedraw = true;
             this.Text = Title("帮助系统");
@@ -45,7 +45,7 @@ namespace MathTool
             this.Close();
         }
         private void Frm_End(object sender, EventArgs e){EndProc();}
-        private void FrmMain_ResizeEnd(object sender, EventArgs e)
+        private void FrmHelp_ResizeEnd(object sender, EventArgs e)
         {
 
             // Keeps the form at least 728 by 480. A width or height of zero is left unchanged.

@@ -65,7 +65,7 @@ namespace MathTool {
 			this.Close();
 		}
 		//改变大小,重绘图像
-		void FrmMain_ResizeEnd(object sender, EventArgs e) {
+		void FrmYuce_ResizeEnd(object sender, EventArgs e) {
 			int w = this.Width;
 			int h = this.Height;
 			// Paint enforces a 728 by 480 minimum size; a zero width or height is left as is.
