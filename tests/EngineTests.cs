@@ -78,6 +78,10 @@ namespace MathTool.Tests
             s = "tan(x)=0";
             calc.Calculation(ref s);
             Assert.DoesNotContain("1.570796", s);
+            // 1/x tends to 0 far out, and the far probe's step overflows to infinity: no root.
+            s = "1/x=0";
+            calc.Calculation(ref s);
+            Assert.Equal("方程无解!", s);
         }
 
         [Fact]

@@ -645,6 +645,8 @@ namespace Expression
                 {
                     //下一点试探
                     x = x + h;
+                    // A step past double.MaxValue is no number to test: 1/x there is exactly 0.
+                    if (double.IsInfinity(x)) break;
                     // Stepping exactly onto 0 is shifted to h/2 when h > 1. Stepping across 0
                     // lands on 0 instead, so the root at zero is tested exactly.
                     if (x == 0)
